@@ -1,0 +1,118 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.OS;
+using System.Data;
+
+namespace Activities
+{
+    [Activity(Label = "My Activity")]
+    public class ExtendedRecordActivity : Activity
+    {
+        private EditText titleEdit, fieldEdit1, fieldEdit2, fieldEdit3, otherEdit;
+        private Button button, btnUpdate;
+        /// <summary>
+        /// Becomes true only after searchExtendedRecords has filled the fields, which switches the
+        /// save button from addExtendedAccount to updateExtendedAccount.
+        /// </summary>
+        bool itemfound = false;
+        DataRepository dbh = new DataRepository();
+        CommonUtilities g = new CommonUtilities();
+       
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            // Must come before SetContentView, as the window feature cannot be requested once
+            // content has been set.
+            bool flag = base.RequestWindowFeature(WindowFeatures.NoTitle);
+            base.SetContentView(2130903066);
+            TextView Title = (TextView)this.FindViewById(2131165218);
+            Title.Text = StringDecoder.DecodeString(8052);
+            Title.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+         
+            this.titleEdit = (EditText)this.FindViewById(2131165188);
+            this.fieldEdit1 = (EditText)this.FindViewById(2131165236);
+            this.fieldEdit2 = (EditText)this.FindViewById(2131165237);
+            this.fieldEdit3 = (EditText)this.FindViewById(2131165238);
+            this.otherEdit = (EditText)this.FindViewById(2131165204);
+            this.button = (Button)this.FindViewById(2131165214);
+            this.btnUpdate = (Button)this.FindViewById(2131165215);
+            this.button.Click += delegate(object sender, EventArgs e)
+            {
+                // Save is refused while the title is empty; the screen stays open so the user can
+                // fill it in.
+                if (string.IsNullOrEmpty(((TextView)this.titleEdit).Text))
+                {
+                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
+                    return;
+                }
+
+                if (!itemfound)
+                {
+                    dbh.addExtendedAccount(((TextView) titleEdit).Text, ((TextView) fieldEdit1).Text, ((TextView) fieldEdit2).Text,((TextView) fieldEdit3).Text, ((TextView) otherEdit).Text);
+                    CommonUtilities.ShowToast(StringDecoder.DecodeString(8110), this);
+                }
+                else
+                {
+                    // The field order passed here must match the order addExtendedAccount
+                    // receives, so the same edit ends up in the same column on insert and on
+                    // update.
+                    dbh.updateExtendedAccount(WebsiteListActivity.SelectedId, ((TextView) this.titleEdit).Text, ((TextView) this.fieldEdit1).Text,((TextView) this.fieldEdit2).Text, ((TextView) this.fieldEdit3).Text, ((TextView) this.otherEdit).Text);
+                    CommonUtilities.ShowToast(StringDecoder.DecodeString(8153), this);
+                }
+                this.Finish();
+            };
+            this.btnUpdate.Click += delegate(object sender, EventArgs e)
+            {
+                this.Finish();
+            };
+            // Only a selected id loads and decrypts the existing record and changes the heading to
+            // its edit wording; otherwise the form stays blank for a new entry.
+            if (WebsiteListActivity.SelectedId != StringDecoder.DecodeString(7446))
+            {
+                this.searchExtendedRecords(WebsiteListActivity.SelectedId);
+                Title.Text = StringDecoder.DecodeString(8081);
+            }
+            this.SetTextViewsFontStyle();
+        }
+        private void SetTextViewsFontStyle()
+        {
+            button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+
+            // The last id is listed twice, so that label just gets the same typeface applied a
+            // second time.
+            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193, 2131165193 };
+            foreach (int labelId in labelIds)
+            {
+                TextView label = (TextView)this.FindViewById(labelId);
+                label.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            }
+
+            titleEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            fieldEdit2.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            fieldEdit3.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            fieldEdit1.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            otherEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+        }
+        /// <summary>
+        /// Takes the first matching row only; if the query returns no rows, Rows[0] throws and
+        /// itemfound stays false.
+        /// </summary>
+        private void searchExtendedRecords(String sTitle)
+        {
+            DataTable dataTable = new DataTable();
+            dataTable = dbh.searchRecordsExtended(sTitle);
+            titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
+            fieldEdit1.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5772)].ToString());
+            fieldEdit2.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5795)].ToString());
+            fieldEdit3.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5820)].ToString());
+            otherEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
+            itemfound = true;
+        }
+    }
+}

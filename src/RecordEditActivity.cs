@@ -1,0 +1,119 @@
+using System;
+
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using Android.OS;
+using System.Data;
+namespace Activities
+{
+    [Activity(Label = "My Activity")]
+    public class RecordEditActivity : Activity
+    {
+        private EditText titleEdit, loginEdit, passwordEdit, otherEdit;
+        private Button button, btnUpdate;
+        /// <summary>
+        /// Set only by searchRecords; decides whether the save button inserts or updates, so it
+        /// must be set before the user can press save.
+        /// </summary>
+        bool itemfound = false;
+        DataRepository dbh = new DataRepository();
+        CommonUtilities g = new CommonUtilities();
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            bool flag = base.RequestWindowFeature(WindowFeatures.NoTitle);
+           
+            
+            // RequestWindowFeature must run before SetContentView, otherwise Android throws when
+            // the feature is requested after content is added.
+            base.SetContentView(2130903047);
+            TextView Title = (TextView)this.FindViewById(2131165218);
+            Title.Text = StringDecoder.DecodeString(7526);
+           
+            Title.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            titleEdit = (EditText)this.FindViewById(2131165188);
+            loginEdit = (EditText)this.FindViewById(2131165216);
+            passwordEdit = (EditText)this.FindViewById(2131165217);
+            otherEdit = (EditText)this.FindViewById(2131165204);
+            button = (Button)this.FindViewById(2131165214);
+            btnUpdate = (Button)this.FindViewById(2131165215);
+            button.Click += delegate(object sender, EventArgs e)
+            {
+                // An empty title is rejected before any write, so neither add nor update ever
+                // stores a record without a title.
+                if (string.IsNullOrEmpty(((TextView) this.titleEdit).Text))
+                {
+                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
+                    return;
+                }
+
+                if (!this.itemfound)
+                {
+                    dbh.addAccount(((TextView) this.titleEdit).Text, ((TextView) this.loginEdit).Text, ((TextView) this.passwordEdit).Text,
+                                    ((TextView) this.otherEdit).Text);
+                    
+                    CommonUtilities.ShowToast(StringDecoder.DecodeString(7968), this);
+                }
+                else
+                {
+                    // The update is keyed on the shared static SelectedId rather than on a value
+                    // loaded here, so it relies on that id not changing while this screen is open.
+                    dbh.updateAccount(RecordListActivity.SelectedId, ((TextView) this.titleEdit).Text, ((TextView) this.loginEdit).Text,
+                                       ((TextView) this.passwordEdit).Text, ((TextView) this.otherEdit).Text);
+                    
+                    CommonUtilities.ShowToast(StringDecoder.DecodeString(8007), this);
+                }
+                // Finish runs only after the write and the toast, returning to the list screen;
+                // the validation branch above returns without finishing, so the user stays to
+                // correct the title.
+                this.Finish();
+            };
+            this.btnUpdate.Click += delegate(object sender, EventArgs e)
+                                        {
+                                            this.Finish();
+                                        };
+            // Loading happens before the font step so the decrypted text is already in place; the
+            // heading is switched to its edit wording only when a record was selected.
+            if (RecordListActivity.SelectedId != StringDecoder.DecodeString(7446))
+            {
+                this.searchRecords(RecordListActivity.SelectedId);
+                Title.Text = StringDecoder.DecodeString(7574);
+            }
+            this.SetTextViewsFontStyle();
+        }
+        private void SetTextViewsFontStyle()
+        {
+            button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+
+            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193 };
+            foreach (int labelId in labelIds)
+            {
+                TextView label = (TextView)this.FindViewById(labelId);
+                label.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            }
+
+            titleEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            loginEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            passwordEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+            otherEdit.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Normal);
+        }
+        /// <summary>
+        /// Reads only the first row of the result, so an empty result throws before itemfound is
+        /// set; each stored column is decrypted before it is shown.
+        /// </summary>
+        private void searchRecords(String sTitle)
+        {
+            DataTable dataTable = new DataTable();
+            dataTable = dbh.searchRecords(sTitle);
+            titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
+            loginEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5017)].ToString());
+            passwordEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5044)].ToString());
+            otherEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
+            itemfound = true;
+        }
+    }
+}
