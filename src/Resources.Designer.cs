@@ -3,7 +3,7 @@
 namespace Activities {
 	
 	
-	public class Resources {
+	public class Resource {
 		public class Reserved {
 			
 			private Reserved() {
@@ -556,6 +556,504 @@ namespace Activities {
 			public const int MenuId03 = 2131099648;
 			
 			private Menus() {
+			}
+		}
+		
+		public class Drawable {
+			
+			// aapt resource value: 0x7f020000
+			public const int a0 = 2130837504;
+			
+			// aapt resource value: 0x7f020001
+			public const int a1 = 2130837505;
+			
+			// aapt resource value: 0x7f020002
+			public const int a2 = 2130837506;
+			
+			// aapt resource value: 0x7f020003
+			public const int a3 = 2130837507;
+			
+			// aapt resource value: 0x7f020004
+			public const int alert = 2130837508;
+			
+			// aapt resource value: 0x7f020005
+			public const int fons_even = 2130837509;
+			
+			// aapt resource value: 0x7f020006
+			public const int fons_odd = 2130837510;
+			
+			// aapt resource value: 0x7f02000e
+			public const int ic_dialog_alert = 2130837518;
+			
+			// aapt resource value: 0x7f020007
+			public const int ic_launcher = 2130837511;
+			
+			// aapt resource value: 0x7f020009
+			public const int ic_menu_delete = 2130837513;
+			
+			// aapt resource value: 0x7f02000a
+			public const int ic_menu_florpassword32 = 2130837514;
+			
+			// aapt resource value: 0x7f02000b
+			public const int Icon = 2130837515;
+			
+			// aapt resource value: 0x7f02000c
+			public const int icon = 2130837516;
+			
+			// aapt resource value: 0x7f02000d
+			public const int key2 = 2130837517;
+			
+			// aapt resource value: 0x7f020008
+			public const int list_icon_card = 2130837512;
+			
+			// aapt resource value: 0x7f02000f
+			public const int listview_icon_login_bak = 2130837519;
+			
+			// aapt resource value: 0x7f020010
+			public const int listview_icon_login_chg = 2130837520;
+			
+			// aapt resource value: 0x7f020011
+			public const int listview_icon_login_exp = 2130837521;
+			
+			// aapt resource value: 0x7f020012
+			public const int listview_icon_login_inp = 2130837522;
+			
+			// aapt resource value: 0x7f020013
+			public const int listview_icon_login_reg = 2130837523;
+			
+			// aapt resource value: 0x7f020014
+			public const int listview_icon_login_set = 2130837524;
+			
+			// aapt resource value: 0x7f020015
+			public const int login_icon = 2130837525;
+			
+			private Drawable() {
+			}
+		}
+		
+		public class Id {
+			
+			// aapt resource value: 0x7f070000
+			public const int btnAdd = 2131165184;
+			
+			// aapt resource value: 0x7f07001f
+			public const int btnBack = 2131165215;
+			
+			// aapt resource value: 0x7f070001
+			public const int btnCancel = 2131165185;
+			
+			// aapt resource value: 0x7f07002f
+			public const int btnLogin = 2131165231;
+			
+			// aapt resource value: 0x7f07002c
+			public const int btnLogin2 = 2131165228;
+			
+			// aapt resource value: 0x7f070002
+			public const int btnNew = 2131165186;
+			
+			// aapt resource value: 0x7f070006
+			public const int btnSave = 2131165190;
+			
+			// aapt resource value: 0x7f070008
+			public const int BtnSaveGroupName = 2131165192;
+			
+			// aapt resource value: 0x7f07001e
+			public const int btnSaveRecord = 2131165214;
+			
+			// aapt resource value: 0x7f07000a
+			public const int buttonNewSite = 2131165194;
+			
+			// aapt resource value: 0x7f07000b
+			public const int comments = 2131165195;
+			
+			// aapt resource value: 0x7f07000c
+			public const int DetailPasswordDatabase = 2131165196;
+			
+			// aapt resource value: 0x7f07000d
+			public const int DetailUsernameDatabase = 2131165197;
+			
+			// aapt resource value: 0x7f07000e
+			public const int Email = 2131165198;
+			
+			// aapt resource value: 0x7f07000f
+			public const int file_iconLbl = 2131165199;
+			
+			// aapt resource value: 0x7f070010
+			public const int gridview_item_image = 2131165200;
+			
+			// aapt resource value: 0x7f070011
+			public const int gridview_item_text = 2131165201;
+			
+			// aapt resource value: 0x7f070012
+			public const int Label1 = 2131165202;
+			
+			// aapt resource value: 0x7f070015
+			public const int Label2 = 2131165205;
+			
+			// aapt resource value: 0x7f070016
+			public const int Label3 = 2131165206;
+			
+			// aapt resource value: 0x7f070017
+			public const int Label4 = 2131165207;
+			
+			// aapt resource value: 0x7f070018
+			public const int Label5 = 2131165208;
+			
+			// aapt resource value: 0x7f070019
+			public const int Label6 = 2131165209;
+			
+			// aapt resource value: 0x7f07001a
+			public const int Label7 = 2131165210;
+			
+			// aapt resource value: 0x7f07001b
+			public const int Label8 = 2131165211;
+			
+			// aapt resource value: 0x7f07001c
+			public const int Label9 = 2131165212;
+			
+			// aapt resource value: 0x7f070013
+			public const int labelUid = 2131165203;
+			
+			// aapt resource value: 0x7f07002e
+			public const int lblError = 2131165230;
+			
+			// aapt resource value: 0x7f07001d
+			public const int list_title = 2131165213;
+			
+			// aapt resource value: 0x7f070023
+			public const int listcontent = 2131165219;
+			
+			// aapt resource value: 0x7f070024
+			public const int listView1 = 2131165220;
+			
+			// aapt resource value: 0x7f070025
+			public const int lv = 2131165221;
+			
+			// aapt resource value: 0x7f070026
+			public const int MaindatabaseText0 = 2131165222;
+			
+			// aapt resource value: 0x7f070027
+			public const int MaindatabaseText2 = 2131165223;
+			
+			// aapt resource value: 0x7f070028
+			public const int MaindatabaseText3 = 2131165224;
+			
+			// aapt resource value: 0x7f070029
+			public const int MaindatabaseText4 = 2131165225;
+			
+			// aapt resource value: 0x7f07002a
+			public const int MainListView = 2131165226;
+			
+			// aapt resource value: 0x7f07002b
+			public const int MainListViewAddAccount = 2131165227;
+			
+			// aapt resource value: 0x7f070030
+			public const int retButton = 2131165232;
+			
+			// aapt resource value: 0x7f070031
+			public const int SecurityAnswers = 2131165233;
+			
+			// aapt resource value: 0x7f070032
+			public const int SecurityQuestins = 2131165234;
+			
+			// aapt resource value: 0x7f070033
+			public const int seg_pin = 2131165235;
+			
+			// aapt resource value: 0x7f070037
+			public const int spFonts = 2131165239;
+			
+			// aapt resource value: 0x7f070003
+			public const int textLabel1 = 2131165187;
+			
+			// aapt resource value: 0x7f070005
+			public const int textLabel2 = 2131165189;
+			
+			// aapt resource value: 0x7f070007
+			public const int textLabel3 = 2131165191;
+			
+			// aapt resource value: 0x7f070009
+			public const int textLabel4 = 2131165193;
+			
+			// aapt resource value: 0x7f070038
+			public const int textView1 = 2131165240;
+			
+			// aapt resource value: 0x7f070039
+			public const int textView10 = 2131165241;
+			
+			// aapt resource value: 0x7f07003a
+			public const int textView11 = 2131165242;
+			
+			// aapt resource value: 0x7f07003b
+			public const int textView12 = 2131165243;
+			
+			// aapt resource value: 0x7f07003c
+			public const int textView13 = 2131165244;
+			
+			// aapt resource value: 0x7f07003d
+			public const int textView2 = 2131165245;
+			
+			// aapt resource value: 0x7f07003e
+			public const int textView22 = 2131165246;
+			
+			// aapt resource value: 0x7f07003f
+			public const int textView23 = 2131165247;
+			
+			// aapt resource value: 0x7f070040
+			public const int textView24 = 2131165248;
+			
+			// aapt resource value: 0x7f070041
+			public const int textView25 = 2131165249;
+			
+			// aapt resource value: 0x7f070042
+			public const int textView3 = 2131165250;
+			
+			// aapt resource value: 0x7f070043
+			public const int textView4 = 2131165251;
+			
+			// aapt resource value: 0x7f070044
+			public const int textView5 = 2131165252;
+			
+			// aapt resource value: 0x7f070045
+			public const int textView6 = 2131165253;
+			
+			// aapt resource value: 0x7f070046
+			public const int textView9 = 2131165254;
+			
+			// aapt resource value: 0x7f070047
+			public const int TitleText = 2131165255;
+			
+			// aapt resource value: 0x7f070048
+			public const int txt_comment = 2131165256;
+			
+			// aapt resource value: 0x7f070049
+			public const int txt_comments = 2131165257;
+			
+			// aapt resource value: 0x7f07004a
+			public const int txt_email = 2131165258;
+			
+			// aapt resource value: 0x7f07004b
+			public const int txt_ids = 2131165259;
+			
+			// aapt resource value: 0x7f07004c
+			public const int txt_link = 2131165260;
+			
+			// aapt resource value: 0x7f07004d
+			public const int txt_password = 2131165261;
+			
+			// aapt resource value: 0x7f07004e
+			public const int txt_password_text = 2131165262;
+			
+			// aapt resource value: 0x7f07004f
+			public const int txt_securityAnswers = 2131165263;
+			
+			// aapt resource value: 0x7f070050
+			public const int txt_securityQuestions = 2131165264;
+			
+			// aapt resource value: 0x7f070051
+			public const int txt_segPin = 2131165265;
+			
+			// aapt resource value: 0x7f070052
+			public const int txt_service = 2131165266;
+			
+			// aapt resource value: 0x7f070053
+			public const int txt_service_text = 2131165267;
+			
+			// aapt resource value: 0x7f070054
+			public const int txt_username = 2131165268;
+			
+			// aapt resource value: 0x7f070055
+			public const int txtExpiryDate = 2131165269;
+			
+			// aapt resource value: 0x7f070034
+			public const int txtFieldEdit1 = 2131165236;
+			
+			// aapt resource value: 0x7f070035
+			public const int txtFieldEdit2 = 2131165237;
+			
+			// aapt resource value: 0x7f070036
+			public const int txtFieldEdit3 = 2131165238;
+			
+			// aapt resource value: 0x7f070056
+			public const int txtGroupName = 2131165270;
+			
+			// aapt resource value: 0x7f070057
+			public const int txtGrp = 2131165271;
+			
+			// aapt resource value: 0x7f070058
+			public const int txtGrpName = 2131165272;
+			
+			// aapt resource value: 0x7f070022
+			public const int txtHeader = 2131165218;
+			
+			// aapt resource value: 0x7f070020
+			public const int txtLoginEdit = 2131165216;
+			
+			// aapt resource value: 0x7f07002d
+			public const int txtLoginPassword = 2131165229;
+			
+			// aapt resource value: 0x7f070059
+			public const int txtMemo = 2131165273;
+			
+			// aapt resource value: 0x7f07005a
+			public const int txtMessage1 = 2131165274;
+			
+			// aapt resource value: 0x7f070014
+			public const int txtOtherEdit = 2131165204;
+			
+			// aapt resource value: 0x7f07005b
+			public const int txtPassword = 2131165275;
+			
+			// aapt resource value: 0x7f070021
+			public const int txtPasswordEdit = 2131165217;
+			
+			// aapt resource value: 0x7f07005c
+			public const int txtSecurity = 2131165276;
+			
+			// aapt resource value: 0x7f07005d
+			public const int txtStarred = 2131165277;
+			
+			// aapt resource value: 0x7f07005e
+			public const int txtTitle = 2131165278;
+			
+			// aapt resource value: 0x7f070004
+			public const int txtTitleEdit = 2131165188;
+			
+			// aapt resource value: 0x7f07005f
+			public const int txtURL = 2131165279;
+			
+			// aapt resource value: 0x7f070060
+			public const int txtUserName = 2131165280;
+			
+			// aapt resource value: 0x7f070061
+			public const int username = 2131165281;
+			
+			// aapt resource value: 0x7f070062
+			public const int ViewCardTitle = 2131165282;
+			
+			private Id() {
+			}
+		}
+		
+		public class Layout {
+			
+			// aapt resource value: 0x7f030000
+			public const int DetailViewLayout = 2130903040;
+			
+			// aapt resource value: 0x7f030001
+			public const int Dialog1 = 2130903041;
+			
+			// aapt resource value: 0x7f030002
+			public const int Dialog2 = 2130903042;
+			
+			// aapt resource value: 0x7f030003
+			public const int Form = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public const int Form2 = 2130903044;
+			
+			// aapt resource value: 0x7f030005
+			public const int gridview_item = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public const int list_layout = 2130903046;
+			
+			// aapt resource value: 0x7f030008
+			public const int Liste1_WebSite = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public const int listview_item = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public const int ListviewLayout = 2130903050;
+			
+			// aapt resource value: 0x7f03000e
+			public const int Login = 2130903054;
+			
+			// aapt resource value: 0x7f03000b
+			public const int Main1 = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public const int Main20 = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public const int Main22 = 2130903053;
+			
+			// aapt resource value: 0x7f03000f
+			public const int main_list_layout = 2130903055;
+			
+			// aapt resource value: 0x7f030010
+			public const int MainLayout = 2130903056;
+			
+			// aapt resource value: 0x7f030007
+			public const int RecordEdit = 2130903047;
+			
+			// aapt resource value: 0x7f030011
+			public const int Splash = 2130903057;
+			
+			// aapt resource value: 0x7f030012
+			public const int WebsiteAnzeigenAlert = 2130903058;
+			
+			// aapt resource value: 0x7f03001a
+			public const int WebsiteEdit = 2130903066;
+			
+			private Layout() {
+			}
+		}
+		
+		public class String {
+			
+			// aapt resource value: 0x7f080000
+			public const int button_cancel = 2131230720;
+			
+			// aapt resource value: 0x7f080001
+			public const int button_ok = 2131230721;
+			
+			// aapt resource value: 0x7f080002
+			public const int edit_cpy = 2131230722;
+			
+			// aapt resource value: 0x7f080003
+			public const int edit_del = 2131230723;
+			
+			// aapt resource value: 0x7f080004
+			public const int edit_del_note = 2131230724;
+			
+			// aapt resource value: 0x7f080005
+			public const int edit_mod = 2131230725;
+			
+			// aapt resource value: 0x7f080006
+			public const int edit_title = 2131230726;
+			
+			// aapt resource value: 0x7f080007
+			public const int login_bak_data = 2131230727;
+			
+			// aapt resource value: 0x7f080008
+			public const int login_chg_acc = 2131230728;
+			
+			// aapt resource value: 0x7f080009
+			public const int login_exp_acc = 2131230729;
+			
+			// aapt resource value: 0x7f08000a
+			public const int login_inp_acc = 2131230730;
+			
+			// aapt resource value: 0x7f08000b
+			public const int login_mgr_acc = 2131230731;
+			
+			// aapt resource value: 0x7f08000c
+			public const int login_plus_info = 2131230732;
+			
+			// aapt resource value: 0x7f08000d
+			public const int main_account_title = 2131230733;
+			
+			// aapt resource value: 0x7f08000e
+			public const int toast2 = 2131230734;
+			
+			// aapt resource value: 0x7f08000f
+			public const int toast3 = 2131230735;
+			
+			// aapt resource value: 0x7f080010
+			public const int top_data_rst = 2131230736;
+			
+			private String() {
 			}
 		}
 	}
