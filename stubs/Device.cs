@@ -91,14 +91,13 @@ namespace Android
         /// <summary>Waits until the condition, read on the UI thread, holds; false after the time.</summary>
         public bool Until(Func<bool> condition, int milliseconds = 10000)
         {
-            for (System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds; Thread.Sleep(50))
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            for (bool met = false; ; Thread.Sleep(50))
             {
-                bool met = false;
                 Invoke(() => met = condition());
-                if (met)
-                    return true;
+                if (met || watch.ElapsedMilliseconds > milliseconds)
+                    return met;
             }
-            return false;
         }
 
         Exception Run(Action action)
@@ -125,7 +124,11 @@ namespace Android
             if (Thread.CurrentThread == ui)
                 action();
             else
-                queue.Add(() => Posted?.Invoke(Run(action)));
+                queue.Add(() =>
+                {
+                    Exception error = Run(action);
+                    Posted?.Invoke(error);
+                });
         }
 
         internal void StartActivity(Intent intent)
