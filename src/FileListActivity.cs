@@ -89,7 +89,7 @@ namespace Activities {
 			DirectoryInfo di = new DirectoryInfo (sdCard + "/" + "psdb");
 			FileInfo[] files = di.GetFiles ("*.db");
 			foreach (FileInfo fileSingleName in files) {
-				fileNames.Add (fileSingleName.ToString ().Remove (fileSingleName.ToString ().Length - 6, 6));
+				fileNames.Add (Path.GetFileNameWithoutExtension (fileSingleName.Name));
 			}
 
 			listView.Adapter = new ArrayAdapter (this, Android.Resource.Layout.SimpleListItemChecked, fileNames);

@@ -1,0 +1,93 @@
+using Activities;
+
+namespace Tests;
+
+public class SettingsTests : AppTest
+{
+    [Fact]
+    public void NewMasterPasswordTakesDigitsAndIsTheOnlyOneThatLogsInNext()
+    {
+        OpenMenu(4);
+        Device.TapRow("lv", 0);
+        Device.Tap("BtnSaveGroupName");
+        Assert.Equal(Text(10039), Device.Toasts.Last());
+        Device.TypeText("txtGroupName", "12ab34");
+        Device.Tap("BtnSaveGroupName");
+        Assert.Equal(Text(9994), Device.Toasts.Last());
+        Assert.DoesNotContain("-- dialog", Device.Screen());
+        Device.Tap("btnAdd");
+        Assert.IsType<MainActivity>(Device.Top);
+        Device.Back();
+        Login("");
+        Assert.IsType<LoginActivity>(Device.Top);
+        Device.TypeText("txtLoginPassword", "1234");
+        Device.Tap("btnLogin");
+        Assert.IsType<MainActivity>(Device.Top);
+    }
+
+    [Fact]
+    public void FontDialogSavesTheFirstFontUnpickedAndThePickedOneAfter()
+    {
+        OpenMenu(4);
+        Device.TapRow("lv", 1);
+        Assert.Equal(new[] { "بدون فونت", "فونت دلخواه شما", "فونت غزل", "فونت روزگار", "فونت ترافیک", "فونت روزنامه" }, Device.Rows("spFonts"));
+        Device.Tap("BtnSaveGroupName");
+        Assert.Equal(1, new DataRepository().getFont());
+        Assert.Equal("fonts/DroidSansPersian.ttf", CommonUtilities.DefaultTypeface.ToString());
+        Device.TapRow("lv", 1);
+        Device.PickItem("spFonts", 3);
+        Device.Tap("BtnSaveGroupName");
+        Assert.Equal(4, new DataRepository().getFont());
+        Assert.Equal("fonts/rooz.ttf", CommonUtilities.DefaultTypeface.ToString());
+    }
+
+    [Fact]
+    public void BackupCopiesTheDatabaseUnderItsNameOrAGeneratedOne()
+    {
+        OpenMenu(4);
+        Device.TapRow("lv", 2);
+        Device.TypeText("txtGroupName", "mine");
+        Device.Tap("BtnSaveGroupName");
+        string backup = Path.Combine(Device.SdCard, "psdb", "mine.db");
+        Assert.Equal(File.ReadAllBytes(DatabasePath), File.ReadAllBytes(backup));
+        Assert.Contains(Text(160) + backup + Text(195), Device.Screen());
+        Device.PressButton("0");
+        Device.TapRow("lv", 2);
+        Device.Tap("BtnSaveGroupName");
+        Assert.Matches(@"^backup_\d{14}\.db$", Path.GetFileName(Directory.GetFiles(Path.Combine(Device.SdCard, "psdb"), "backup_*").Single()));
+    }
+
+    [Fact]
+    public void FailedBackupShowsTheFailureDialog()
+    {
+        File.WriteAllText(Path.Combine(Device.SdCard, "psdb"), "not a folder");
+        OpenMenu(4);
+        Device.TapRow("lv", 2);
+        Device.TypeText("txtGroupName", "mine");
+        Device.Tap("BtnSaveGroupName");
+        Assert.Contains(Text(225), Device.Screen());
+    }
+
+    [Fact]
+    public void RestoreBringsBackTheBackupAndClosesTheScreen()
+    {
+        OpenMenu(4);
+        Device.TapRow("lv", 2);
+        Device.TypeText("txtGroupName", "before");
+        Device.Tap("BtnSaveGroupName");
+        Device.PressButton("0");
+        new DataRepository().addAccount("added after", "", "", "");
+        Device.TapRow("lv", 3);
+        Assert.Equal(new[] { "before" }, Device.Rows("listcontent"));
+        Device.Tap("retButton");
+        Assert.Equal("یک فایل پشتیبان انتخاب کنید", Device.Toasts.Last());
+        Device.TapRow("listcontent", 0);
+        Device.Tap("retButton");
+        Assert.Contains("Restore completed.", Device.Screen());
+        Device.PressButton("OK");
+        Assert.IsType<PasswordListActivity>(Device.Top);
+        Device.Back();
+        Device.TapRow("listcontent", 3);
+        Assert.Empty(Device.Rows("MainListView"));
+    }
+}
