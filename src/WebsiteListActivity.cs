@@ -22,7 +22,7 @@ namespace Activities
         Button buttonNewSite;
         /// <summary>
         /// Static so the detail and edit screens can read it after StartActivity; it holds a record
-        /// id as text, or "New" when a site is being added.
+        /// id as text, or the new-record marker (text 7446) when a site is being added.
         /// </summary>
         public static String SelectedId;//ID WebSeite aus gewählte List of Web
         private List<ListItem2> mailList;
@@ -149,7 +149,7 @@ namespace Activities
 
         private void ButtonNewSite_Click(object sender, EventArgs e)
         {
-            SelectedId = "New";
+            SelectedId = StringDecoder.DecodeString(7446);
             var intent1 = new Intent(this, typeof(ExtendedRecordActivity));
             StartActivity(intent1);
         }
