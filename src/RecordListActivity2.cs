@@ -170,8 +170,8 @@ namespace Activities {
 
 		private void OnAddClick (object sender, EventArgs e)
 		{
-			// selected item to null
-			lastSelectedId = "0";
+			// "none" marks a new record for EntryFormActivity
+			lastSelectedId = "none";
 			Intent intent1 = new Intent (this, typeof(EntryFormActivity));
 			StartActivity (intent1);
 		}
