@@ -29,6 +29,24 @@ public abstract class AppTest : IDisposable
         Device.TapRow("listcontent", item);
     }
 
+    /// <summary>Long-presses the list's first row and chooses the context-menu item.</summary>
+    protected void HoldFirstRow(string list, string item)
+    {
+        Device.HoldRow(list, 0);
+        Device.ChooseMenu(item);
+    }
+
+    /// <summary>Deletes the list's only row: the dialog's keep button leaves it, its confirm button removes it.</summary>
+    protected void DeleteOnlyRow(string list, string item, string keep, string confirm)
+    {
+        HoldFirstRow(list, item);
+        Device.PressButton(keep);
+        Assert.Single(Device.Rows(list));
+        HoldFirstRow(list, item);
+        Device.PressButton(confirm);
+        Assert.Empty(Device.Rows(list));
+    }
+
     /// <summary>The database file holds none of the typed texts.</summary>
     protected void AssertStoredEncrypted(params string[] typed)
     {

@@ -23,25 +23,16 @@ public class LinkAndWebsiteTests : AppTest
         Assert.Equal(new[] { "Gmail", "https://mail.example", "", "id-77" },
             new[] { "MaindatabaseText2", "MaindatabaseText3", "MaindatabaseText4", "MaindatabaseText0" }.Select(Device.Text));
         Device.Back();
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("View");
+        HoldFirstRow("listView1", "View");
         Assert.IsType<RecordDetailActivity>(Device.Top);
         Device.Back();
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("Edit");
+        HoldFirstRow("listView1", "Edit");
         Assert.Equal("https://mail.example", Device.Text("txt_link"));
         Device.TypeText("txt_service", "Mail");
         Device.Tap("btnSave");
         Assert.Equal(new[] { "<list_icon_card> Mail" }, Device.Rows("listView1"));
         AssertStoredEncrypted("Mail", "mail.example", "id-77");
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("Delete");
-        Device.PressButton("No");
-        Assert.Single(Device.Rows("listView1"));
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("Delete");
-        Device.PressButton("Yes");
-        Assert.Empty(Device.Rows("listView1"));
+        DeleteOnlyRow("listView1", "Delete", "No", "Yes");
         Assert.Equal("Record Is Deleted", Device.Toasts.Last());
         Assert.Empty(new DataRepository().GetCardList("").Rows);
     }
@@ -56,7 +47,7 @@ public class LinkAndWebsiteTests : AppTest
         Assert.Contains(Text(7749), Device.Screen());
         Device.PressButton("0");
         string[] fields = { "txtTitleEdit", "txtFieldEdit1", "txtFieldEdit2", "txtFieldEdit3", "txtOtherEdit" };
-        string[] values = { "Bank", "https://bank.example", "ali", "s3cret", "note" };
+        string[] values = { "Bank", "https://bank.example", "ali-user", "s3cret", "site-note" };
         for (int i = 0; i < fields.Length; i++)
             Device.TypeText(fields[i], values[i]);
         Device.Tap("btnSaveRecord");
@@ -65,26 +56,17 @@ public class LinkAndWebsiteTests : AppTest
         Device.TapRow("listView1", 0);
         Assert.Equal(values, new[] { "textView2", "textView4", "textView10", "textView12", "textView6" }.Select(Device.Text));
         Device.Back();
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("0");
+        HoldFirstRow("listView1", "0");
         Assert.IsType<WebsiteDetailActivity>(Device.Top);
         Device.Back();
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("1");
+        HoldFirstRow("listView1", "1");
         Assert.Equal(Text(8081), Device.Text("txtHeader"));
         Assert.Equal(values, fields.Select(Device.Text));
         Device.TypeText("txtTitleEdit", "Bank2");
         Device.Tap("btnSaveRecord");
         Assert.Equal(new[] { "<key2> Bank2" }, Device.Rows("listView1"));
-        AssertStoredEncrypted("Bank2", "bank.example", "ali", "s3cret", "note");
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("2");
-        Device.PressButton("1");
-        Assert.Single(Device.Rows("listView1"));
-        Device.HoldRow("listView1", 0);
-        Device.ChooseMenu("2");
-        Device.PressButton("0");
-        Assert.Empty(Device.Rows("listView1"));
+        AssertStoredEncrypted("Bank2", "bank.example", "ali-user", "s3cret", "site-note");
+        DeleteOnlyRow("listView1", "2", "1", "0");
         Assert.Empty(new DataRepository().SELECT("").Rows);
     }
 }

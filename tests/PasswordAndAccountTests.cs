@@ -10,7 +10,7 @@ public class PasswordAndAccountTests : AppTest
         "txtMemo", "txtGrpName", "txtStarred" };
     static readonly string[] EntryLabels = { "txt_service_text", "seg_pin", "username", "Email", "txt_password_text", "SecurityQuestins",
         "SecurityAnswers", "comments", "labelUid" };
-    static readonly string[] Entry = { "Yahoo", "99", "reza", "r@mail.example", "pw1", "pet?", "cat", "old", "id-5" };
+    static readonly string[] Entry = { "Yahoo", "pin-9911", "reza", "r@mail.example", "pw-first", "pet-question", "cat-answer", "old-notes", "id-5" };
     // The entry field that each summary row shows.
     static readonly int[] Shown = { 0, 1, 2, 4, 3, 5, 7, 6, 8 };
 
@@ -32,25 +32,16 @@ public class PasswordAndAccountTests : AppTest
         Assert.Equal(Shown.Select(i => Entry[i]), SummaryFields.Select(Device.Text));
         Assert.Equal(Shown.Select(i => labels[i]), Enumerable.Range(1, 9).Select(n => Device.Text("Label" + n)));
         Device.Back();
-        Device.HoldRow("listcontent", 0);
-        Device.ChooseMenu("0");
+        HoldFirstRow("listcontent", "0");
         Assert.IsType<SummaryActivity>(Device.Top);
         Device.Back();
-        Device.HoldRow("listcontent", 0);
-        Device.ChooseMenu("1");
+        HoldFirstRow("listcontent", "1");
         Assert.Equal(Entry, EntryFields.Select(Device.Text));
         Device.TypeText("txt_service", "Yahoo2");
         Device.Tap("btnSave");
         Assert.Equal(new[] { "<login_icon> Yahoo2" }, Device.Rows("listcontent"));
         AssertStoredEncrypted(Entry.Append("Yahoo2").ToArray());
-        Device.HoldRow("listcontent", 0);
-        Device.ChooseMenu("2");
-        Device.PressButton("1");
-        Assert.Single(Device.Rows("listcontent"));
-        Device.HoldRow("listcontent", 0);
-        Device.ChooseMenu("2");
-        Device.PressButton("0");
-        Assert.Empty(Device.Rows("listcontent"));
+        DeleteOnlyRow("listcontent", "2", "1", "0");
         Assert.Equal("رمز حذف شد", Device.Toasts.Last());
     }
 
@@ -64,7 +55,7 @@ public class PasswordAndAccountTests : AppTest
         Assert.Contains(Text(7749), Device.Screen());
         Device.PressButton("0");
         string[] fields = { "txtTitleEdit", "txtLoginEdit", "txtPasswordEdit", "txtOtherEdit" };
-        string[] values = { "Shop", "sara", "pw2", "gift card" };
+        string[] values = { "Shop", "sara", "pw-second", "gift card" };
         for (int i = 0; i < fields.Length; i++)
             Device.TypeText(fields[i], values[i]);
         Device.Tap("btnSaveRecord");
@@ -73,26 +64,17 @@ public class PasswordAndAccountTests : AppTest
         Device.TapRow("MainListView", 0);
         Assert.Equal(values, new[] { "MaindatabaseText2", "DetailUsernameDatabase", "DetailPasswordDatabase", "MaindatabaseText0" }.Select(Device.Text));
         Device.Back();
-        Device.HoldRow("MainListView", 0);
-        Device.ChooseMenu(Text(7551));
+        HoldFirstRow("MainListView", Text(7551));
         Assert.IsType<RecordSummaryActivity>(Device.Top);
         Device.Back();
-        Device.HoldRow("MainListView", 0);
-        Device.ChooseMenu(Text(7574));
+        HoldFirstRow("MainListView", Text(7574));
         Assert.Equal(values, fields.Select(Device.Text));
         Device.TypeText("txtTitleEdit", "Shop2");
         Device.Tap("btnSaveRecord");
         Assert.Equal(Text(8007), Device.Toasts.Last());
         Assert.Equal(new[] { "<ic_launcher> Shop2" }, Device.Rows("MainListView"));
-        AssertStoredEncrypted("Shop2", "sara", "pw2", "gift card");
-        Device.HoldRow("MainListView", 0);
-        Device.ChooseMenu(Text(7599));
-        Device.PressButton(Text(7439));
-        Assert.Single(Device.Rows("MainListView"));
-        Device.HoldRow("MainListView", 0);
-        Device.ChooseMenu(Text(7599));
-        Device.PressButton(Text(7432));
-        Assert.Empty(Device.Rows("MainListView"));
+        AssertStoredEncrypted("Shop2", "sara", "pw-second", "gift card");
+        DeleteOnlyRow("MainListView", Text(7599), Text(7439), Text(7432));
         Assert.Equal(Text(9894), Device.Toasts.Last());
     }
 
@@ -111,7 +93,7 @@ public class PasswordAndAccountTests : AppTest
         Device.TypeText("txtLoginEdit", "sara");
         Device.Tap("btnSaveRecord");
         Device.TapRow("MainListView", 0);
-        Assert.Equal(new[] { "Yahoo", "reza", "pw1", "old" },
+        Assert.Equal(new[] { "Yahoo", "reza", "pw-first", "old-notes" },
             new[] { "MaindatabaseText2", "DetailUsernameDatabase", "DetailPasswordDatabase", "MaindatabaseText0" }.Select(Device.Text));
         Device.Back();
         Device.Back();

@@ -58,7 +58,7 @@ public class SettingsTests : AppTest
     }
 
     [Fact]
-    public void FailedBackupShowsTheFailureDialog()
+    public void FailedBackupShowsTheFailureDialogAndNoSdCardShowsNothing()
     {
         File.WriteAllText(Path.Combine(Device.SdCard, "psdb"), "not a folder");
         OpenMenu(4);
@@ -66,6 +66,13 @@ public class SettingsTests : AppTest
         Device.TypeText("txtGroupName", "mine");
         Device.Tap("BtnSaveGroupName");
         Assert.Contains(Text(225), Device.Screen());
+        Device.PressButton("0");
+        Directory.Delete(Device.SdCard, true);
+        Device.TapRow("lv", 2);
+        Device.TypeText("txtGroupName", "mine");
+        Device.Tap("BtnSaveGroupName");
+        Assert.DoesNotContain("-- dialog", Device.Screen());
+        Assert.False(Directory.Exists(Device.SdCard));
     }
 
     [Fact]

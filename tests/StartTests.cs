@@ -33,18 +33,21 @@ public class StartTests : AppTest
     }
 
     [Fact]
-    public void StoredPasswordAloneOpensMenuAndStoredFontIsUsed()
+    public void StoredPasswordAloneOpensMenuAndStoredFontIsUsedOrTheDefaultForAnUnknownOne()
     {
         DataRepository repository = new DataRepository();
         repository.FirstRun();
         repository.AddEntry("4321");
-        repository.SaveFontSetting(4);
+        repository.SaveFontSetting(5);
         Login("");
         Assert.Equal(Text(8495), Device.Text("lblError"));
-        Assert.Equal("fonts/rooz.ttf", CommonUtilities.DefaultTypeface.ToString());
+        Assert.Equal(Text(8415), CommonUtilities.DefaultTypeface.ToString());
         Device.TypeText("txtLoginPassword", "4321");
         Device.Tap("btnLogin");
         Assert.IsType<MainActivity>(Device.Top);
+        repository.SaveFontSetting(9);
+        Device.Start(typeof(LoginActivity));
+        Assert.Equal(Text(8343), CommonUtilities.DefaultTypeface.ToString());
     }
 
     [Fact]
