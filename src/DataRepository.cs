@@ -12,10 +12,6 @@ namespace Activities
     /// </summary>
     class DataRepository
     {
-        // One query for the accounts, with the column names that both account lists and their screens read.
-        const string RecordColumns = "SELECT id, id AS userid, service AS Title, service AS site, username, username AS login, " +
-            "password, password AS week, comments AS notiz FROM records";
-
         CommonUtilities utilities = new CommonUtilities();
 
         public string DatabasePath
@@ -98,14 +94,16 @@ namespace Activities
 
         // Accounts: RecordListActivity and RecordListActivity2 keep theirs in one table.
 
+        /// <summary>Gives the column names that both account lists and their screens read.</summary>
         public DataTable GetRecords(string id)
         {
-            return Query(RecordColumns, id);
+            return Query("SELECT id, id AS userid, service AS Title, service AS site, username, username AS login, " +
+                "password, password AS week, comments AS notiz FROM records", id);
         }
 
         public DataTable searchRecords(string id)
         {
-            return Query(RecordColumns, id);
+            return GetRecords(id);
         }
 
         public DataTable SelectDataWhere(string id)

@@ -76,14 +76,12 @@ namespace Android
         }
 
         /// <summary>Runs the action on the UI thread, then what it posted, and rethrows what they threw.</summary>
-        public void Invoke(Action action)
+        void Invoke(Action action)
         {
             Exception error = null;
-            using (ManualResetEventSlim done = new ManualResetEventSlim())
-            {
-                queue.Add(() => { error = Run(action); done.Set(); });
-                done.Wait();
-            }
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            queue.Add(() => { error = Run(action); done.Set(); });
+            done.Wait();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
