@@ -45,15 +45,12 @@ public class SettingsTests : AppTest
     public void BackupCopiesTheDatabaseUnderItsNameOrAGeneratedOne()
     {
         OpenMenu(4);
-        Device.TapRow("lv", 2);
-        Device.TypeText("txtGroupName", "mine");
-        Device.Tap("BtnSaveGroupName");
+        Backup("mine");
         string backup = Path.Combine(Device.SdCard, "psdb", "mine.db");
         Assert.Equal(File.ReadAllBytes(DatabasePath), File.ReadAllBytes(backup));
         Assert.Contains(Text(160) + backup + Text(195), Device.Screen());
         Device.PressButton("0");
-        Device.TapRow("lv", 2);
-        Device.Tap("BtnSaveGroupName");
+        Backup("");
         Assert.Matches(@"^backup_\d{14}\.db$", Path.GetFileName(Directory.GetFiles(Path.Combine(Device.SdCard, "psdb"), "backup_*").Single()));
     }
 
@@ -62,15 +59,11 @@ public class SettingsTests : AppTest
     {
         File.WriteAllText(Path.Combine(Device.SdCard, "psdb"), "not a folder");
         OpenMenu(4);
-        Device.TapRow("lv", 2);
-        Device.TypeText("txtGroupName", "mine");
-        Device.Tap("BtnSaveGroupName");
+        Backup("mine");
         Assert.Contains(Text(225), Device.Screen());
         Device.PressButton("0");
         Directory.Delete(Device.SdCard, true);
-        Device.TapRow("lv", 2);
-        Device.TypeText("txtGroupName", "mine");
-        Device.Tap("BtnSaveGroupName");
+        Backup("mine");
         Assert.DoesNotContain("-- dialog", Device.Screen());
         Assert.False(Directory.Exists(Device.SdCard));
     }
@@ -79,9 +72,7 @@ public class SettingsTests : AppTest
     public void RestoreBringsBackTheBackupAndClosesTheScreen()
     {
         OpenMenu(4);
-        Device.TapRow("lv", 2);
-        Device.TypeText("txtGroupName", "before");
-        Device.Tap("BtnSaveGroupName");
+        Backup("before");
         Device.PressButton("0");
         new DataRepository().addAccount("added after", "", "", "");
         Device.TapRow("lv", 3);
@@ -96,5 +87,13 @@ public class SettingsTests : AppTest
         Device.Back();
         Device.TapRow("listcontent", 3);
         Assert.Empty(Device.Rows("MainListView"));
+    }
+
+    /// <summary>Settings item 3: the backup dialog, its name field and Save.</summary>
+    void Backup(string name)
+    {
+        Device.TapRow("lv", 2);
+        Device.TypeText("txtGroupName", name);
+        Device.Tap("BtnSaveGroupName");
     }
 }
