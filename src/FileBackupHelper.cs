@@ -61,8 +61,8 @@ namespace Activities
         }
 
         /// <summary>
-        /// Returns true only if both the delete and the copy finish without an exception. The file
-        /// name is relative to the same folder the backup writes to.
+        /// Returns true only if the copy, the delete and the move finish without an exception. The
+        /// file name is relative to the same folder the backup writes to.
         /// </summary>
         public bool RestoreDatabase(string fileName) // Restaura l'arxiu de backup
         {
@@ -75,10 +75,11 @@ namespace Activities
                 string currentDBPath = dataRepository.DatabasePath;
                 string backupDBPath =  fileName;
 
-                // The delete runs before the copy, so the copy never targets a file still held as
-                // the current database.
+                // The backup is copied beside the current database first, so a missing or unreadable
+                // backup fails before the current database is deleted.
+                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + backupDBPath, currentDBPath + ".restore", true);
                 File.Delete(currentDBPath);
-                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + backupDBPath, currentDBPath, true);
+                File.Move(currentDBPath + ".restore", currentDBPath);
                 result = true;
             }
             catch

@@ -74,7 +74,7 @@ namespace Activities {
 			if (selectedItem != null) {
 				FileBackupHelper backupHelper = new FileBackupHelper ();
 				bool restored = backupHelper.RestoreDatabase (selectedItem + ".db");			
-				ShowMessage ("Restore completed.", "OK", Resource.Drawable.icon, this);
+				ShowMessage (restored ? "Restore completed." : "Restore failed.", "OK", Resource.Drawable.icon, this);
 			} else {
 				Resources rs = Resources;
 				Toast.MakeText (this, rs.GetString (Resource.String.toast3), ToastLength.Long).Show ();
