@@ -79,9 +79,8 @@ namespace Activities
 			// through the dialog's own views.
 			handler.dialog.Show ();
 			handler.input = (Android.Widget.EditText)handler.dialog.FindViewById (Resource.Id.txtGroupName);
-			// The entry field only takes numeric input here, and the text is passed to AddEntry
-			// unchanged.
-			handler.input.InputType = Android.Text.InputTypes.ClassNumber;
+			// The entry field takes any text here, and the text is passed to AddEntry unchanged.
+			handler.input.InputType = Android.Text.InputTypes.ClassText;
 			Android.Widget.Button btnSave = (Android.Widget.Button)handler.dialog.FindViewById (Resource.Id.BtnSaveGroupName);
 			handler.input.SetTypeface (CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 			btnSave.SetTypeface (CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);

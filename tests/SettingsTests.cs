@@ -5,7 +5,7 @@ namespace Tests;
 public class SettingsTests : AppTest
 {
     [Fact]
-    public void NewMasterPasswordTakesDigitsAndIsTheOnlyOneThatLogsInNext()
+    public void NewMasterPasswordTakesLettersAndIsTheOnlyOneThatLogsInNext()
     {
         OpenMenu(4);
         Device.TapRow("lv", 0);
@@ -20,7 +20,7 @@ public class SettingsTests : AppTest
         Device.Back();
         Login("");
         Assert.IsType<LoginActivity>(Device.Top);
-        Device.TypeText("txtLoginPassword", "1234");
+        Device.TypeText("txtLoginPassword", "12ab34");
         Device.Tap("btnLogin");
         Assert.IsType<MainActivity>(Device.Top);
     }
@@ -87,6 +87,24 @@ public class SettingsTests : AppTest
         Device.Back();
         Device.TapRow("listcontent", 3);
         Assert.Empty(Device.Rows("MainListView"));
+    }
+
+    [Fact]
+    public void RestoreOfAMissingBackupSaysItFailedAndKeepsTheData()
+    {
+        OpenMenu(4);
+        Backup("gone");
+        Device.PressButton("0");
+        new DataRepository().addAccount("kept", "", "", "");
+        Device.TapRow("lv", 3);
+        File.Delete(Path.Combine(Device.SdCard, "psdb", "gone.db"));
+        Device.TapRow("listcontent", 0);
+        Device.Tap("retButton");
+        Assert.Contains("Restore failed.", Device.Screen());
+        Device.PressButton("OK");
+        Device.Back();
+        Device.TapRow("listcontent", 3);
+        Assert.Equal(new[] { "<ic_launcher> kept" }, Device.Rows("MainListView"));
     }
 
     /// <summary>Settings item 3: the backup dialog, its name field and Save.</summary>
