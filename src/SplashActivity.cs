@@ -35,6 +35,9 @@ namespace Activities
 		}
 		void StartLogin ()
 		{
+			// A splash closed during the wait starts no login.
+			if (base.IsFinishing)
+				return;
 			Intent intent = new Intent (this, typeof(LoginActivity));
 			base.StartActivity (intent);
 			base.Finish ();

@@ -51,7 +51,8 @@ namespace Android.App
         public View FindViewById(int id) => ContentView?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
         public void StartActivity(Intent intent) => Device.Current.StartActivity(intent);
-        public void Finish() => Device.Current.Finish(this);
+        public bool IsFinishing { get; private set; }
+        public void Finish() { IsFinishing = true; Device.Current.Finish(this); }
         public void RunOnUiThread(Action action) => Device.Current.RunOnUiThread(action);
         public void RegisterForContextMenu(View view) => view.HasContextMenu = true;
     }

@@ -256,7 +256,7 @@ namespace Android
             else if (Open.Dialogs.Count > 0)
                 Open.Dialogs.RemoveAt(Open.Dialogs.Count - 1);
             else
-                Finish(Top);
+                Top?.Finish();
         });
 
         // The screen.
