@@ -38,9 +38,10 @@ namespace Activities
         {
             string result;
             string hour,minute,second;
-            hour=DateTime.Now.Hour.ToString();
-            minute=DateTime.Now.Minute.ToString();
-            second=DateTime.Now.Second.ToString();
+            DateTime now=DateTime.Now;
+            hour=now.Hour.ToString();
+            minute=now.Minute.ToString();
+            second=now.Second.ToString();
             if(hour.Length==1)
                 hour=(StringDecoder.DecodeString(275))+hour;
             if(minute.Length==1)

@@ -84,9 +84,8 @@ namespace Activities
             button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
             btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
 
-            // The last id is listed twice, so that label just gets the same typeface applied a
-            // second time.
-            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193, 2131165193 };
+            // One id for each of the five field labels.
+            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193, 2131165195 };
             foreach (int labelId in labelIds)
             {
                 TextView label = (TextView)this.FindViewById(labelId);

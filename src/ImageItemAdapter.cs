@@ -48,7 +48,7 @@ namespace Activities
             holder.Title.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
             // Unlike the grid adapter, the item image is set as the image content.
             holder.imageItem.SetImageResource(objecte.Image);
-            if (IsOddPosition(position) == true) { convertView.SetBackgroundResource(Resource.Drawable.fons_even); }
+            if (IsOddPosition(position) == true) { convertView.SetBackgroundResource(Resource.Drawable.fons_odd); }
             else { convertView.SetBackgroundResource(Resource.Drawable.fons_even); }
             return convertView;
         }

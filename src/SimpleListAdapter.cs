@@ -63,7 +63,7 @@ namespace Activities
             else { v.SetBackgroundResource(Resource.Drawable.fons_even); }
             // The text appearance is applied before the typeface and colour, so those later calls
             // take precedence over it.
-            textView.SetTextAppearance(activity, Android.Resource.Attribute.TextAppearanceLarge);
+            textView.SetTextAppearance(activity, Android.Resource.Style.TextAppearanceLarge);
             textView.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
             textView.SetTextColor(Color.Black);
             return v;

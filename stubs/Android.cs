@@ -22,9 +22,9 @@ namespace Android
             public const int Text1 = 16908308;
         }
 
-        public class Attribute
+        public class Style
         {
-            public const int TextAppearanceLarge = 16842816;
+            public const int TextAppearanceLarge = 16973890;
         }
     }
 }
