@@ -74,12 +74,13 @@ namespace Activities
 
                 string currentDBPath = dataRepository.DatabasePath;
                 string backupDBPath =  fileName;
+                string restoreDBPath = currentDBPath + ".restore";
 
                 // The backup is copied beside the current database first, so a missing or unreadable
                 // backup fails before the current database is deleted.
-                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + backupDBPath, currentDBPath + ".restore", true);
+                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + backupDBPath, restoreDBPath, true);
                 File.Delete(currentDBPath);
-                File.Move(currentDBPath + ".restore", currentDBPath);
+                File.Move(restoreDBPath, currentDBPath);
                 result = true;
             }
             catch

@@ -71,11 +71,7 @@ public class SettingsTests : AppTest
     [Fact]
     public void RestoreBringsBackTheBackupAndClosesTheScreen()
     {
-        OpenMenu(4);
-        Backup("before");
-        Device.PressButton("0");
-        new DataRepository().addAccount("added after", "", "", "");
-        Device.TapRow("lv", 3);
+        OpenRestoreAfterBackup("before", "added after");
         Assert.Equal(new[] { "before" }, Device.Rows("listcontent"));
         Device.Tap("retButton");
         Assert.Equal("یک فایل پشتیبان انتخاب کنید", Device.Toasts.Last());
@@ -92,11 +88,7 @@ public class SettingsTests : AppTest
     [Fact]
     public void RestoreOfAMissingBackupSaysItFailedAndKeepsTheData()
     {
-        OpenMenu(4);
-        Backup("gone");
-        Device.PressButton("0");
-        new DataRepository().addAccount("kept", "", "", "");
-        Device.TapRow("lv", 3);
+        OpenRestoreAfterBackup("gone", "kept");
         File.Delete(Path.Combine(Device.SdCard, "psdb", "gone.db"));
         Device.TapRow("listcontent", 0);
         Device.Tap("retButton");
@@ -105,6 +97,16 @@ public class SettingsTests : AppTest
         Device.Back();
         Device.TapRow("listcontent", 3);
         Assert.Equal(new[] { "<ic_launcher> kept" }, Device.Rows("MainListView"));
+    }
+
+    /// <summary>Backs up under the name, then adds the account and opens settings item 4, the restore list.</summary>
+    void OpenRestoreAfterBackup(string name, string account)
+    {
+        OpenMenu(4);
+        Backup(name);
+        Device.PressButton("0");
+        new DataRepository().addAccount(account, "", "", "");
+        Device.TapRow("lv", 3);
     }
 
     /// <summary>Settings item 3: the backup dialog, its name field and Save.</summary>
