@@ -98,10 +98,7 @@ namespace Activities
 		protected void connectWithDB(string id){
 			// Reads the first matching link row and decrypts four columns into the fields. The id
 			// must match at least one row, or Rows[0] throws.
-			DataTable dtSecret = new DataTable();
-			
-			
-			dtSecret = bl.SelectLinkDataWhere(id);
+			DataTable dtSecret = bl.SelectLinkDataWhere(id);
 			txt_service.Text = Util.DecryptString(dtSecret.Rows[0]["service"].ToString());
 			txt_link.Text = Util.DecryptString(dtSecret.Rows[0]["link"].ToString());
 			txt_comments.Text = Util.DecryptString(dtSecret.Rows[0]["comments"].ToString());

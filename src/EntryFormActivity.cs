@@ -125,11 +125,9 @@ namespace Activities
 		protected void connectWithDB(string id){
 			// Loads one credential row by id, decrypts each stored column into its field, and
 			// switches the form into edit mode.
-			DataTable dtSecret = new DataTable();
-		
 			// Only the first row is read, so the id must match at least one row. An empty table
 			// makes Rows[0] throw before any field is filled.
-			dtSecret = bl.SelectDataWhere(id);
+			DataTable dtSecret = bl.SelectDataWhere(id);
 			// Each column is decrypted on its own. Save passes the plain field text back to the
 			// repository, not these stored values.
 			txt_service.Text = Util.DecryptString(dtSecret.Rows[0]["service"].ToString());

@@ -28,7 +28,7 @@ namespace Activities
             base.OnCreate(bundle);
             // Must come before SetContentView, as the window feature cannot be requested once
             // content has been set.
-            bool flag = base.RequestWindowFeature(WindowFeatures.NoTitle);
+            base.RequestWindowFeature(WindowFeatures.NoTitle);
             base.SetContentView(2130903066);
             TextView Title = (TextView)this.FindViewById(2131165218);
             Title.Text = StringDecoder.DecodeString(8052);
@@ -45,7 +45,7 @@ namespace Activities
             {
                 // Save is refused while the title is empty; the screen stays open so the user can
                 // fill it in.
-                if (string.IsNullOrEmpty(((TextView)this.titleEdit).Text))
+                if (string.IsNullOrEmpty(this.titleEdit.Text))
                 {
                     CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
                     return;
@@ -53,7 +53,7 @@ namespace Activities
 
                 if (!itemfound)
                 {
-                    dbh.addExtendedAccount(((TextView) titleEdit).Text, ((TextView) fieldEdit1).Text, ((TextView) fieldEdit2).Text,((TextView) fieldEdit3).Text, ((TextView) otherEdit).Text);
+                    dbh.addExtendedAccount(titleEdit.Text, fieldEdit1.Text, fieldEdit2.Text, fieldEdit3.Text, otherEdit.Text);
                     CommonUtilities.ShowToast(StringDecoder.DecodeString(8110), this);
                 }
                 else
@@ -61,7 +61,7 @@ namespace Activities
                     // The field order passed here must match the order addExtendedAccount
                     // receives, so the same edit ends up in the same column on insert and on
                     // update.
-                    dbh.updateExtendedAccount(WebsiteListActivity.SelectedId, ((TextView) this.titleEdit).Text, ((TextView) this.fieldEdit1).Text,((TextView) this.fieldEdit2).Text, ((TextView) this.fieldEdit3).Text, ((TextView) this.otherEdit).Text);
+                    dbh.updateExtendedAccount(WebsiteListActivity.SelectedId, this.titleEdit.Text, this.fieldEdit1.Text, this.fieldEdit2.Text, this.fieldEdit3.Text, this.otherEdit.Text);
                     CommonUtilities.ShowToast(StringDecoder.DecodeString(8153), this);
                 }
                 this.Finish();
@@ -104,8 +104,7 @@ namespace Activities
         /// </summary>
         private void searchExtendedRecords(String sTitle)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = dbh.searchRecordsExtended(sTitle);
+            DataTable dataTable = dbh.searchRecordsExtended(sTitle);
             titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
             fieldEdit1.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5772)].ToString());
             fieldEdit2.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5795)].ToString());

@@ -27,7 +27,6 @@ namespace Activities
             try
             {
                 Java.IO.File SDCardRoot = Android.OS.Environment.ExternalStorageDirectory;
-                Java.IO.File Data = Android.OS.Environment.DataDirectory;
                 if (SDCardRoot.CanWrite())
                 {
                     string currentDBPath = dataRepository.DatabasePath;
@@ -45,7 +44,7 @@ namespace Activities
                         backupDBPath = fileName + StringDecoder.DecodeString(59);
                     }
                     
-                    DirectoryInfo adir = Directory.CreateDirectory(SDCardRoot + StringDecoder.DecodeString(72));
+                    Directory.CreateDirectory(SDCardRoot + StringDecoder.DecodeString(72));
                     // Passing true overwrites an existing backup with the same name, so backing up
                     // twice in the same name replaces the file silently.
                     File.Copy(currentDBPath, SDCardRoot + StringDecoder.DecodeString(115) + backupDBPath, true);
@@ -70,15 +69,13 @@ namespace Activities
             try
             {
                 Java.IO.File SDCardRoot = Android.OS.Environment.ExternalStorageDirectory;
-                Java.IO.File Data = Android.OS.Environment.DataDirectory;
 
                 string currentDBPath = dataRepository.DatabasePath;
-                string backupDBPath =  fileName;
                 string restoreDBPath = currentDBPath + ".restore";
 
                 // The backup is copied beside the current database first, so a missing or unreadable
                 // backup fails before the current database is deleted.
-                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + backupDBPath, restoreDBPath, true);
+                File.Copy(SDCardRoot  + StringDecoder.DecodeString(115) + fileName, restoreDBPath, true);
                 File.Delete(currentDBPath);
                 File.Move(restoreDBPath, currentDBPath);
                 result = true;

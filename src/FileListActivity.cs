@@ -66,7 +66,7 @@ namespace Activities {
 			int index = 0;
 			while (index < checkedItems.Size ()) {
 				if (checkedItems.ValueAt (index)) {
-					selectedItem = fileNames.ElementAt (checkedItems.KeyAt (index)).ToString ();
+					selectedItem = fileNames.ElementAt (checkedItems.KeyAt (index));
 				}
 				index += 1;
 			}
@@ -104,7 +104,7 @@ namespace Activities {
 			builder.SetIcon (iconId);
 			builder.SetTitle (title);
 			builder.SetNeutralButton ("OK", OnMessageClosed);
-			AlertDialog dialog = builder.Show ();
+			builder.Show ();
 		}
 
 		private void OnMessageClosed (object sender, Android.Content.DialogClickEventArgs e)

@@ -21,7 +21,7 @@ namespace Activities
         {
             base.OnCreate(bundle);
             //In order to Hide Title bar
-           bool TitleHide =  RequestWindowFeature(WindowFeatures.NoTitle);
+            RequestWindowFeature(WindowFeatures.NoTitle);
 
 
             SetContentView(Resource.Layout.Main20);
@@ -49,7 +49,7 @@ namespace Activities
      
         void lv1_itemclick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            ListItem2 MyCustomerPass = MyListData[(int)e.Position];
+            ListItem2 MyCustomerPass = MyListData[e.Position];
             // selectedId must be set before StartActivity so the next screen reads this record.
             selectedId = MyCustomerPass.Mid.ToString();
 
@@ -79,17 +79,17 @@ namespace Activities
             switch (item.ItemId)
             {
                 case 1:
-                    ListItem2 MyCustomURL = MyListData[(int)menuInfo.Position];
+                    ListItem2 MyCustomURL = MyListData[menuInfo.Position];
                   
                     ViewList(MyCustomURL.Mid, menuInfo.Position);
                     return true;
                 case 2:
-                    ListItem2 MyCustomURL2 = MyListData[(int)menuInfo.Position];
+                    ListItem2 MyCustomURL2 = MyListData[menuInfo.Position];
                     
                     EditList(MyCustomURL2.Mid, menuInfo.Position);
                     return true;
                 case 3:
-                    ListItem2 MyCustomURL3 = MyListData[(int)menuInfo.Position];
+                    ListItem2 MyCustomURL3 = MyListData[menuInfo.Position];
               
                     DeleteRecord(MyCustomURL3.Mid, menuInfo.Position);
                     return true;
@@ -122,7 +122,7 @@ namespace Activities
                 });
             // No just closes the dialog; nothing is deleted.
             alertDiag.SetNeutralButton("No", delegate { });
-            var showAlert = alertDiag.Show();
+            alertDiag.Show();
 
         }
         
@@ -160,7 +160,6 @@ namespace Activities
         void FillList()
         {
             // this code if for selecting and display data to the list
-            dtCustom = new DataTable();
             // An empty filter string is passed to GetCardList for the whole list.
             dtCustom = repo.GetCardList(string.Empty);
             

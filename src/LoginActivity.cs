@@ -20,7 +20,7 @@ namespace Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            bool flag = base.RequestWindowFeature(WindowFeatures.NoTitle);
+            base.RequestWindowFeature(WindowFeatures.NoTitle);
 
             base.SetContentView(2130903054);
            
@@ -122,7 +122,7 @@ namespace Activities
                         break;
                 }
             }
-            catch (Exception xx) { } //Catch error
+            catch (Exception) { } //Catch error
         }
 
     }

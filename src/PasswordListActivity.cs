@@ -147,8 +147,7 @@ namespace Activities
 			// A missing font asset throws here, and the catch leaves the current DefaultTypeface
 			// in place.
 			try {
-				int font = fontId;
-				switch (font) {
+				switch (fontId) {
 				case 2:
 					CommonUtilities.DefaultTypeface = Typeface.CreateFromAsset (Android.App.Application.Context.Assets, "fonts/FARSNSKH.TTF");
 					break;

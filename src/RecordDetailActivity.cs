@@ -44,9 +44,7 @@ namespace Activities
         void ShowRecord(string id)
         {
             
-            System.Data.DataTable table = new System.Data.DataTable();
-            // The empty table made just above is replaced by the one GetRecord returns.
-            table = repository.GetRecord(id);
+            System.Data.DataTable table = repository.GetRecord(id);
             // Only the first row is read; if GetRecord returns no rows, Rows[0] throws and the
             // screen fails to open.
             titleText.Text = utilities.DecryptString(table.Rows[0]["mTitle"].ToString());

@@ -24,7 +24,7 @@ namespace Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            bool flag = base.RequestWindowFeature(WindowFeatures.NoTitle);
+            base.RequestWindowFeature(WindowFeatures.NoTitle);
            
             
             // RequestWindowFeature must run before SetContentView, otherwise Android throws when
@@ -44,7 +44,7 @@ namespace Activities
             {
                 // An empty title is rejected before any write, so neither add nor update ever
                 // stores a record without a title.
-                if (string.IsNullOrEmpty(((TextView) this.titleEdit).Text))
+                if (string.IsNullOrEmpty(this.titleEdit.Text))
                 {
                     CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
                     return;
@@ -52,8 +52,8 @@ namespace Activities
 
                 if (!this.itemfound)
                 {
-                    dbh.addAccount(((TextView) this.titleEdit).Text, ((TextView) this.loginEdit).Text, ((TextView) this.passwordEdit).Text,
-                                    ((TextView) this.otherEdit).Text);
+                    dbh.addAccount(this.titleEdit.Text, this.loginEdit.Text, this.passwordEdit.Text,
+                                    this.otherEdit.Text);
                     
                     CommonUtilities.ShowToast(StringDecoder.DecodeString(7968), this);
                 }
@@ -61,8 +61,8 @@ namespace Activities
                 {
                     // The update is keyed on the shared static SelectedId rather than on a value
                     // loaded here, so it relies on that id not changing while this screen is open.
-                    dbh.updateAccount(RecordListActivity.SelectedId, ((TextView) this.titleEdit).Text, ((TextView) this.loginEdit).Text,
-                                       ((TextView) this.passwordEdit).Text, ((TextView) this.otherEdit).Text);
+                    dbh.updateAccount(RecordListActivity.SelectedId, this.titleEdit.Text, this.loginEdit.Text,
+                                       this.passwordEdit.Text, this.otherEdit.Text);
                     
                     CommonUtilities.ShowToast(StringDecoder.DecodeString(8007), this);
                 }
@@ -107,8 +107,7 @@ namespace Activities
         /// </summary>
         private void searchRecords(String sTitle)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = dbh.searchRecords(sTitle);
+            DataTable dataTable = dbh.searchRecords(sTitle);
             titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
             loginEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5017)].ToString());
             passwordEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5044)].ToString());

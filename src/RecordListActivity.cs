@@ -164,7 +164,6 @@ namespace Activities
         {
             // Both the table and the item list are replaced rather than cleared, so the adapter
             // built below always works on a fresh list.
-            table = new System.Data.DataTable();
             // The empty string is passed as the filter for listing records.
             table = repository.GetRecords("");
             items = new System.Collections.Generic.List<ListItem2>();

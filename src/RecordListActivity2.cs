@@ -142,7 +142,7 @@ namespace Activities {
 			if (cancelHandler == null)
 				cancelHandler = new EventHandler<DialogClickEventArgs> (OnCancelDialog);
 			alert.SetNeutralButton (rs.GetString (Resource.String.button_cancel), cancelHandler);
-			AlertDialog alert1 = alert.Show ();
+			alert.Show ();
 		}
 
 		private void CopyRecord (int itemId, int position)
@@ -179,7 +179,6 @@ namespace Activities {
 		private void LoadList ()
 		{ 
 			// method source
-			table = new DataTable ();
 			table = repository.GetRecords ("");			
 			items = new List<ListItem2> ();
 

@@ -22,9 +22,8 @@ namespace Activities
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // The feature must be requested before SetContentView; the bool result is stored but
-            // never checked.
-            bool featureSet = base.RequestWindowFeature(WindowFeatures.NoTitle);
+            // The feature must be requested before SetContentView.
+            base.RequestWindowFeature(WindowFeatures.NoTitle);
             SetContentView(Resource.Layout.DetailViewLayout);
 
             TextView headerText = FindViewById<TextView>(Resource.Id.textView1);
@@ -42,10 +41,9 @@ namespace Activities
         void ShowRecord(string id)
         {
 
-            System.Data.DataTable table = new System.Data.DataTable();
             // The id is passed to GetRecords, the same call the list uses with an empty string,
             // and only the first row it returns is shown.
-            table = repository.GetRecords(id);
+            System.Data.DataTable table = repository.GetRecords(id);
             // Rows[0] throws if no row matches the id, and each column value is decrypted before
             // it is put in a field.
             titleText.Text = utilities.DecryptString(table.Rows[0][StringDecoder.DecodeString(3265)].ToString());

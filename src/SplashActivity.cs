@@ -24,7 +24,7 @@ namespace Activities
 			this.Window.SetFlags (Android.Views.WindowManagerFlags.Fullscreen, Android.Views.WindowManagerFlags.Fullscreen);
 			this.splashDuration = 3000;
 			this.SetContentView (Resource.Layout.Splash);
-			this.splashEndTime = DateTime.Now.AddMilliseconds ((double)this.splashDuration);
+			this.splashEndTime = DateTime.Now.AddMilliseconds (this.splashDuration);
 		}
 		public override void OnAttachedToWindow ()
 		{

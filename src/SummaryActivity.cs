@@ -93,9 +93,7 @@ namespace Activities
         /// </summary>
         void FillCard(string id1)
         {
-            DataTable dtCard = new DataTable();
-            // The new DataTable above is replaced at once; only the repository result is read.
-            dtCard = repo.getCard(id1);
+            DataTable dtCard = repo.getCard(id1);
 
             // Every column, even Starred and ExpiryDates, is stored encrypted and must go through
             // DecryptString before display.

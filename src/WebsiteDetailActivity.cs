@@ -48,8 +48,7 @@ namespace Activities
         /// </summary>
         private void fillFields(string Id)
         {
-            DataTable DT = new DataTable();
-            DT = classDB.SELECT(Id);
+            DataTable DT = classDB.SELECT(Id);
 
             // Each stored field is decrypted on its own before it is shown; the column names must
             // match the stored table.

@@ -113,7 +113,7 @@ namespace Activities
             var Ind = listView1.FirstVisiblePosition; // Save index
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-            AlertDialog alert = builder.SetMessage("برای پاک کردن ضربه بزنید").SetIcon(Resource.Drawable.Icon).SetTitle("حذف").SetPositiveButton("باشه", (EventHandler<Android.Content.DialogClickEventArgs>)delegate {
+            builder.SetMessage("برای پاک کردن ضربه بزنید").SetIcon(Resource.Drawable.Icon).SetTitle("حذف").SetPositiveButton("باشه", delegate {
                 // The database row goes first, then the in-memory entry at Pos, keeping mailList
                 // in step with the stored data without reloading it.
                 classDB.DELETE(MailID);
@@ -160,7 +160,6 @@ namespace Activities
         /// </summary>
         private void FillList()
         {
-            DTable = new DataTable();
             DTable = classDB.SELECT("");
             mailList = new List<ListItem2>();
                 foreach (DataRow row in DTable.Rows)

@@ -66,7 +66,6 @@ namespace Android.OS
     public static class Environment
     {
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Device.Current.SdCard);
-        public static Java.IO.File DataDirectory => new Java.IO.File(Device.Current.Folder);
     }
 }
 
