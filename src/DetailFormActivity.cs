@@ -120,7 +120,7 @@ namespace Activities
 			// The same rule as the credential form applies: only service must be non-empty, and
 			// the other three fields can be blank.
 			if(string.IsNullOrEmpty(txt_service.Text)) {
-				CommonUtilities.ShowAlertDialog("Pelo menos o campo service deve ser preenchido!", "Atenção", 2130837518, this);
+				CommonUtilities.ShowAlertDialog("Pelo menos o campo service deve ser preenchido!", "Atenção", Resource.Drawable.ic_dialog_alert, this);
 			}else{
 				//inserção
 				if(!flag){

@@ -105,7 +105,7 @@ namespace Activities
 			securityAnswers.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 			TextView comments = (TextView)FindViewById(Resource.Id.comments);
 			comments.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
-			TextView uid1 = (TextView)FindViewById(2131165203);
+			TextView uid1 = (TextView)FindViewById(Resource.Id.labelUid);
 			uid1.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 			txt_service.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 			txt_segPin.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
@@ -156,7 +156,7 @@ namespace Activities
 			// Only the service field is checked. Whitespace-only text passes this check, and every
 			// other field may be empty.
 			if(string.IsNullOrEmpty(txt_service.Text)) {
-					CommonUtilities.ShowAlertDialog("Pelo menos o campo service deve ser preenchido!", "Atenção", 2130837518, this);
+					CommonUtilities.ShowAlertDialog("Pelo menos o campo service deve ser preenchido!", "Atenção", Resource.Drawable.ic_dialog_alert, this);
 			}else{
 				//Update data
 				if(flag){

@@ -29,25 +29,25 @@ namespace Activities
             // Must come before SetContentView, as the window feature cannot be requested once
             // content has been set.
             base.RequestWindowFeature(WindowFeatures.NoTitle);
-            base.SetContentView(2130903066);
-            TextView Title = (TextView)this.FindViewById(2131165218);
+            base.SetContentView(Resource.Layout.WebsiteEdit);
+            TextView Title = (TextView)this.FindViewById(Resource.Id.txtHeader);
             Title.Text = StringDecoder.DecodeString(8052);
             Title.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
          
-            this.titleEdit = (EditText)this.FindViewById(2131165188);
-            this.fieldEdit1 = (EditText)this.FindViewById(2131165236);
-            this.fieldEdit2 = (EditText)this.FindViewById(2131165237);
-            this.fieldEdit3 = (EditText)this.FindViewById(2131165238);
-            this.otherEdit = (EditText)this.FindViewById(2131165204);
-            this.button = (Button)this.FindViewById(2131165214);
-            this.btnUpdate = (Button)this.FindViewById(2131165215);
+            this.titleEdit = (EditText)this.FindViewById(Resource.Id.txtTitleEdit);
+            this.fieldEdit1 = (EditText)this.FindViewById(Resource.Id.txtFieldEdit1);
+            this.fieldEdit2 = (EditText)this.FindViewById(Resource.Id.txtFieldEdit2);
+            this.fieldEdit3 = (EditText)this.FindViewById(Resource.Id.txtFieldEdit3);
+            this.otherEdit = (EditText)this.FindViewById(Resource.Id.txtOtherEdit);
+            this.button = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
+            this.btnUpdate = (Button)this.FindViewById(Resource.Id.btnBack);
             this.button.Click += delegate(object sender, EventArgs e)
             {
                 // Save is refused while the title is empty; the screen stays open so the user can
                 // fill it in.
                 if (string.IsNullOrEmpty(this.titleEdit.Text))
                 {
-                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
+                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), Resource.Drawable.ic_dialog_alert, this);
                     return;
                 }
 
@@ -85,7 +85,7 @@ namespace Activities
             btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
 
             // One id for each of the five field labels.
-            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193, 2131165195 };
+            int[] labelIds = { Resource.Id.textLabel1, Resource.Id.textLabel2, Resource.Id.textLabel3, Resource.Id.textLabel4, Resource.Id.comments };
             foreach (int labelId in labelIds)
             {
                 TextView label = (TextView)this.FindViewById(labelId);

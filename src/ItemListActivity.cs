@@ -172,7 +172,7 @@ namespace Activities
             {
                 // Only the title is decrypted; the id is read as plain text and int.Parse throws
                 // if it is not a whole number.
-                MyListData.Add(new ListItem2() { MTitle = cPublic.DecryptString(dr["Title"].ToString()), Mid = int.Parse(dr["id"].ToString()), Txt1 = "", Txt2 = "", Image = 2130837512 });
+                MyListData.Add(new ListItem2() { MTitle = cPublic.DecryptString(dr["Title"].ToString()), Mid = int.Parse(dr["id"].ToString()), Txt1 = "", Txt2 = "", Image = Resource.Drawable.list_icon_card });
 
 
             }

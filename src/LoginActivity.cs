@@ -22,7 +22,7 @@ namespace Activities
             base.OnCreate(bundle);
             base.RequestWindowFeature(WindowFeatures.NoTitle);
 
-            base.SetContentView(2130903054);
+            base.SetContentView(Resource.Layout.Login);
            
             // FirstRun is called before the font lookup and before IsFirstRun below, so the
             // database must be ready before getFont reads from it.
@@ -34,11 +34,11 @@ namespace Activities
             SetTextViewsFontStyle();
 
 
-            var btn1 = FindViewById<Button>(2131165231);
-            var btn2 = FindViewById<Button>(2131165228);
-            this.passwordEdit = (EditText)this.FindViewById(2131165229);
-            TextView Title = (TextView)FindViewById(2131165218);
-            errorLabel = (TextView)this.FindViewById(2131165230);
+            var btn1 = FindViewById<Button>(Resource.Id.btnLogin);
+            var btn2 = FindViewById<Button>(Resource.Id.btnLogin2);
+            this.passwordEdit = (EditText)this.FindViewById(Resource.Id.txtLoginPassword);
+            TextView Title = (TextView)FindViewById(Resource.Id.txtHeader);
+            errorLabel = (TextView)this.FindViewById(Resource.Id.lblError);
             Title.Text = StringDecoder.DecodeString(8202);
           
             btn1.Click += delegate(object sender, EventArgs e)
@@ -65,7 +65,7 @@ namespace Activities
             passwordEdit.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
             Title.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
             errorLabel.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            TextView passwordLabel = (TextView)FindViewById(2131165187);
+            TextView passwordLabel = (TextView)FindViewById(Resource.Id.textLabel1);
             passwordLabel.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 
            // Masks the typed characters of the master password.

@@ -29,24 +29,24 @@ namespace Activities
             
             // RequestWindowFeature must run before SetContentView, otherwise Android throws when
             // the feature is requested after content is added.
-            base.SetContentView(2130903047);
-            TextView Title = (TextView)this.FindViewById(2131165218);
+            base.SetContentView(Resource.Layout.RecordEdit);
+            TextView Title = (TextView)this.FindViewById(Resource.Id.txtHeader);
             Title.Text = StringDecoder.DecodeString(7526);
            
             Title.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
-            titleEdit = (EditText)this.FindViewById(2131165188);
-            loginEdit = (EditText)this.FindViewById(2131165216);
-            passwordEdit = (EditText)this.FindViewById(2131165217);
-            otherEdit = (EditText)this.FindViewById(2131165204);
-            button = (Button)this.FindViewById(2131165214);
-            btnUpdate = (Button)this.FindViewById(2131165215);
+            titleEdit = (EditText)this.FindViewById(Resource.Id.txtTitleEdit);
+            loginEdit = (EditText)this.FindViewById(Resource.Id.txtLoginEdit);
+            passwordEdit = (EditText)this.FindViewById(Resource.Id.txtPasswordEdit);
+            otherEdit = (EditText)this.FindViewById(Resource.Id.txtOtherEdit);
+            button = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
+            btnUpdate = (Button)this.FindViewById(Resource.Id.btnBack);
             button.Click += delegate(object sender, EventArgs e)
             {
                 // An empty title is rejected before any write, so neither add nor update ever
                 // stores a record without a title.
                 if (string.IsNullOrEmpty(this.titleEdit.Text))
                 {
-                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), 2130837518, this);
+                    CommonUtilities.ShowAlertDialog(StringDecoder.DecodeString(7749), StringDecoder.DecodeString(214), Resource.Drawable.ic_dialog_alert, this);
                     return;
                 }
 
@@ -89,7 +89,7 @@ namespace Activities
             button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
             btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
 
-            int[] labelIds = { 2131165187, 2131165189, 2131165191, 2131165193 };
+            int[] labelIds = { Resource.Id.textLabel1, Resource.Id.textLabel2, Resource.Id.textLabel3, Resource.Id.textLabel4 };
             foreach (int labelId in labelIds)
             {
                 TextView label = (TextView)this.FindViewById(labelId);
