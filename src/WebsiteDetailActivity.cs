@@ -16,8 +16,8 @@ namespace Activities
     public class WebsiteDetailActivity : Activity
     {
         DataRepository classDB = new DataRepository();
-        CommonUtilities encrypPass = new CommonUtilities();
-        TextView textView1, textView3, textView7, textView9, textView5;
+        CommonUtilities utilities = new CommonUtilities();
+        TextView titleText, addressText, userText, passwordText, notesText;
         /// <summary>
         /// Shows one site's decrypted fields for the id the list screen stored in
         /// WebsiteListActivity.SelectedId.
@@ -32,11 +32,11 @@ namespace Activities
             label1.Text = "نمایش";
             label1.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
            
-            textView1 = FindViewById<TextView>(Resource.Id.textView2);
-            textView3 = FindViewById<TextView>(Resource.Id.textView4);
-            textView7 = FindViewById<TextView>(Resource.Id.textView10);
-            textView9 = FindViewById<TextView>(Resource.Id.textView12);
-            textView5 = FindViewById<TextView>(Resource.Id.textView6);
+            titleText = FindViewById<TextView>(Resource.Id.textView2);
+            addressText = FindViewById<TextView>(Resource.Id.textView4);
+            userText = FindViewById<TextView>(Resource.Id.textView10);
+            passwordText = FindViewById<TextView>(Resource.Id.textView12);
+            notesText = FindViewById<TextView>(Resource.Id.textView6);
             // SelectedId must be set before this activity starts; it is static, so it keeps the
             // last value chosen.
             fillFields(WebsiteListActivity.SelectedId);
@@ -52,24 +52,24 @@ namespace Activities
 
             // Each stored field is decrypted on its own before it is shown; the column names must
             // match the stored table.
-            textView1.Text = encrypPass.DecryptString(DT.Rows[0]["Title"].ToString());
-            textView3.Text = encrypPass.DecryptString(DT.Rows[0]["Ziel"].ToString());
-            textView7.Text = encrypPass.DecryptString(DT.Rows[0]["user"].ToString());
-            textView9.Text = encrypPass.DecryptString(DT.Rows[0]["password"].ToString());
-            textView5.Text = encrypPass.DecryptString(DT.Rows[0]["notiz"].ToString());
+            titleText.Text = utilities.DecryptString(DT.Rows[0]["Title"].ToString());
+            addressText.Text = utilities.DecryptString(DT.Rows[0]["Ziel"].ToString());
+            userText.Text = utilities.DecryptString(DT.Rows[0]["user"].ToString());
+            passwordText.Text = utilities.DecryptString(DT.Rows[0]["password"].ToString());
+            notesText.Text = utilities.DecryptString(DT.Rows[0]["notiz"].ToString());
 
             // Value fields are bold and red, while the caption views below stay normal weight to
             // tell them apart.
-            textView1.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            textView1.SetTextColor(Color.Red);
-            textView3.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            textView3.SetTextColor(Color.Red);
-            textView7.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            textView7.SetTextColor(Color.Red);
-            textView9.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            textView9.SetTextColor(Color.Red);
-            textView5.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            textView5.SetTextColor(Color.Red);
+            titleText.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            titleText.SetTextColor(Color.Red);
+            addressText.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            addressText.SetTextColor(Color.Red);
+            userText.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            userText.SetTextColor(Color.Red);
+            passwordText.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            passwordText.SetTextColor(Color.Red);
+            notesText.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            notesText.SetTextColor(Color.Red);
 
             TextView t1 = FindViewById<TextView>(Resource.Id.textView3);
             t1.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);

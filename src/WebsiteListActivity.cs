@@ -25,11 +25,11 @@ namespace Activities
         /// id as text, or the new-record marker (text 7446) when a site is being added.
         /// </summary>
         public static String SelectedId;//ID WebSeite aus gewählte List of Web
-        private List<ListItem2> mailList;
+        private List<ListItem2> siteList;
         private ItemListAdapter adapter;
         DataRepository classDB = new DataRepository();
         DataTable DTable = new DataTable();
-        CommonUtilities encrypPass = new CommonUtilities();
+        CommonUtilities utilities = new CommonUtilities();
         /// <summary>
         /// Lists the saved sites by decrypted title and routes taps to the detail screen and long
         /// presses to a context menu.
@@ -59,10 +59,10 @@ namespace Activities
             listView1.ItemClick +=
                 delegate (object sender, AdapterView.ItemClickEventArgs e)
                 {
-                    // The position indexes mailList, so mailList and the adapter must hold the
+                    // The position indexes siteList, so siteList and the adapter must hold the
                     // same rows in the same order.
-                    ListItem2 mail = mailList[e.Position];
-                    SelectedId = mail.Mid.ToString();
+                    ListItem2 site = siteList[e.Position];
+                    SelectedId = site.Mid.ToString();
                     var intent5 = new Intent(this, typeof(WebsiteDetailActivity));
                     StartActivity(intent5);
                 };
@@ -78,25 +78,25 @@ namespace Activities
         }
         public override bool OnContextItemSelected(IMenuItem item)
         {
-            // info.Position is the row that was long-pressed; it indexes mailList the same way a
+            // info.Position is the row that was long-pressed; it indexes siteList the same way a
             // tap does.
             AdapterView.AdapterContextMenuInfo info = (AdapterView.AdapterContextMenuInfo)item.MenuInfo;
             switch (item.ItemId)
             {
                 //Ansehnen
                 case 1:
-                    ListItem2 mail2 = mailList[info.Position];
-                    showClicked(mail2.Mid, info.Position);
+                    ListItem2 site2 = siteList[info.Position];
+                    showClicked(site2.Mid, info.Position);
                     return true;
                 //Edit
                 case 2:
-                    ListItem2 mail3 = mailList[info.Position];
-                    EditClicked(mail3.Mid, info.Position);
+                    ListItem2 site3 = siteList[info.Position];
+                    EditClicked(site3.Mid, info.Position);
                     return true;
                 //Delete
                 case 3:
-                    ListItem2 mail1 = mailList[info.Position];
-                    DeleteClicked(mail1.Mid, info.Position);
+                    ListItem2 site1 = siteList[info.Position];
+                    DeleteClicked(site1.Mid, info.Position);
                     return true;
                 default:
                     return base.OnContextItemSelected(item);
@@ -106,7 +106,7 @@ namespace Activities
         /// Deletes only after the user confirms; the neutral button closes the dialog and changes
         /// nothing.
         /// </summary>
-        private void DeleteClicked(int MailID, int Pos)
+        private void DeleteClicked(int siteId, int Pos)
         {
             // Captured before the dialog opens so the list can scroll back to the same place after
             // the adapter is replaced.
@@ -114,27 +114,27 @@ namespace Activities
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
             builder.SetMessage("برای پاک کردن ضربه بزنید").SetIcon(Resource.Drawable.Icon).SetTitle("حذف").SetPositiveButton("باشه", delegate {
-                // The database row goes first, then the in-memory entry at Pos, keeping mailList
+                // The database row goes first, then the in-memory entry at Pos, keeping siteList
                 // in step with the stored data without reloading it.
-                classDB.DELETE(MailID);
-                mailList.RemoveAt(Pos);
+                classDB.DELETE(siteId);
+                siteList.RemoveAt(Pos);
                 // A new adapter over the shortened list redraws the rows and resets the scroll,
                 // which SetSelection then restores.
-                listView1.Adapter = new ItemListAdapter(this, mailList);
+                listView1.Adapter = new ItemListAdapter(this, siteList);
                 Toast.MakeText(this, "حذف شد", ToastLength.Short).Show();
             listView1.SetSelection(Ind);
             }).SetNeutralButton("لغو", delegate (object sender, DialogClickEventArgs e) { }).Show();
         }
-        private void EditClicked(int MailID, int Pos)
+        private void EditClicked(int siteId, int Pos)
         {
-            SelectedId = MailID.ToString();            
+            SelectedId = siteId.ToString();            
             var intent4 = new Intent(this, typeof(ExtendedRecordActivity));
             StartActivity(intent4);
 
         }
-        private void showClicked(int MailID, int Pos)
+        private void showClicked(int siteId, int Pos)
         {
-            SelectedId = MailID.ToString();            
+            SelectedId = siteId.ToString();            
             var intent4 = new Intent(this, typeof(WebsiteDetailActivity));
             StartActivity(intent4);
         }
@@ -155,25 +155,25 @@ namespace Activities
         }
 
         /// <summary>
-        /// Rebuilds mailList and the adapter from scratch; the empty argument to SELECT is passed
+        /// Rebuilds siteList and the adapter from scratch; the empty argument to SELECT is passed
         /// for the full list, and each stored title is decrypted before display.
         /// </summary>
         private void FillList()
         {
             DTable = classDB.SELECT("");
-            mailList = new List<ListItem2>();
+            siteList = new List<ListItem2>();
                 foreach (DataRow row in DTable.Rows)
                 {
-                mailList.Add(new ListItem2
+                siteList.Add(new ListItem2
                     {
-                    MTitle = encrypPass.DecryptString(row["Title"].ToString()),
+                    MTitle = utilities.DecryptString(row["Title"].ToString()),
                     Mid = Int32.Parse(row["Id"].ToString()),
                     Txt1 = "",
                     Txt2 = "",
                     Image = Resource.Drawable.key2
                 });
                 }
-            adapter = new ItemListAdapter(this, mailList);
+            adapter = new ItemListAdapter(this, siteList);
             listView1.Adapter = adapter;
             
         }
