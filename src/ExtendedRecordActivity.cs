@@ -14,14 +14,14 @@ namespace Activities
     public class ExtendedRecordActivity : Activity
     {
         private EditText titleEdit, fieldEdit1, fieldEdit2, fieldEdit3, otherEdit;
-        private Button button, btnUpdate;
+        private Button btnSave, btnBack;
         /// <summary>
         /// Becomes true only after searchExtendedRecords has filled the fields, which switches the
         /// save button from addExtendedAccount to updateExtendedAccount.
         /// </summary>
         bool itemfound = false;
         DataRepository dbh = new DataRepository();
-        CommonUtilities g = new CommonUtilities();
+        CommonUtilities utilities = new CommonUtilities();
        
         protected override void OnCreate(Bundle bundle)
         {
@@ -39,9 +39,9 @@ namespace Activities
             this.fieldEdit2 = (EditText)this.FindViewById(Resource.Id.txtFieldEdit2);
             this.fieldEdit3 = (EditText)this.FindViewById(Resource.Id.txtFieldEdit3);
             this.otherEdit = (EditText)this.FindViewById(Resource.Id.txtOtherEdit);
-            this.button = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
-            this.btnUpdate = (Button)this.FindViewById(Resource.Id.btnBack);
-            this.button.Click += delegate(object sender, EventArgs e)
+            this.btnSave = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
+            this.btnBack = (Button)this.FindViewById(Resource.Id.btnBack);
+            this.btnSave.Click += delegate(object sender, EventArgs e)
             {
                 // Save is refused while the title is empty; the screen stays open so the user can
                 // fill it in.
@@ -66,7 +66,7 @@ namespace Activities
                 }
                 this.Finish();
             };
-            this.btnUpdate.Click += delegate(object sender, EventArgs e)
+            this.btnBack.Click += delegate(object sender, EventArgs e)
             {
                 this.Finish();
             };
@@ -81,8 +81,8 @@ namespace Activities
         }
         private void SetTextViewsFontStyle()
         {
-            button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
-            btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnSave.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnBack.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
 
             // One id for each of the five field labels.
             int[] labelIds = { Resource.Id.textLabel1, Resource.Id.textLabel2, Resource.Id.textLabel3, Resource.Id.textLabel4, Resource.Id.comments };
@@ -102,14 +102,14 @@ namespace Activities
         /// Takes the first matching row only; if the query returns no rows, Rows[0] throws and
         /// itemfound stays false.
         /// </summary>
-        private void searchExtendedRecords(String sTitle)
+        private void searchExtendedRecords(String id)
         {
-            DataTable dataTable = dbh.searchRecordsExtended(sTitle);
-            titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
-            fieldEdit1.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5772)].ToString());
-            fieldEdit2.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5795)].ToString());
-            fieldEdit3.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5820)].ToString());
-            otherEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
+            DataTable dataTable = dbh.searchRecordsExtended(id);
+            titleEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
+            fieldEdit1.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5772)].ToString());
+            fieldEdit2.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5795)].ToString());
+            fieldEdit3.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5820)].ToString());
+            otherEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
             itemfound = true;
         }
     }

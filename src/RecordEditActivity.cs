@@ -13,14 +13,14 @@ namespace Activities
     public class RecordEditActivity : Activity
     {
         private EditText titleEdit, loginEdit, passwordEdit, otherEdit;
-        private Button button, btnUpdate;
+        private Button btnSave, btnBack;
         /// <summary>
         /// Set only by searchRecords; decides whether the save button inserts or updates, so it
         /// must be set before the user can press save.
         /// </summary>
         bool itemfound = false;
         DataRepository dbh = new DataRepository();
-        CommonUtilities g = new CommonUtilities();
+        CommonUtilities utilities = new CommonUtilities();
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -38,9 +38,9 @@ namespace Activities
             loginEdit = (EditText)this.FindViewById(Resource.Id.txtLoginEdit);
             passwordEdit = (EditText)this.FindViewById(Resource.Id.txtPasswordEdit);
             otherEdit = (EditText)this.FindViewById(Resource.Id.txtOtherEdit);
-            button = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
-            btnUpdate = (Button)this.FindViewById(Resource.Id.btnBack);
-            button.Click += delegate(object sender, EventArgs e)
+            btnSave = (Button)this.FindViewById(Resource.Id.btnSaveRecord);
+            btnBack = (Button)this.FindViewById(Resource.Id.btnBack);
+            btnSave.Click += delegate(object sender, EventArgs e)
             {
                 // An empty title is rejected before any write, so neither add nor update ever
                 // stores a record without a title.
@@ -71,7 +71,7 @@ namespace Activities
                 // correct the title.
                 this.Finish();
             };
-            this.btnUpdate.Click += delegate(object sender, EventArgs e)
+            this.btnBack.Click += delegate(object sender, EventArgs e)
                                         {
                                             this.Finish();
                                         };
@@ -86,8 +86,8 @@ namespace Activities
         }
         private void SetTextViewsFontStyle()
         {
-            button.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
-            btnUpdate.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnSave.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
+            btnBack.SetTypeface(CommonUtilities.DefaultTypeface, Android.Graphics.TypefaceStyle.Bold);
 
             int[] labelIds = { Resource.Id.textLabel1, Resource.Id.textLabel2, Resource.Id.textLabel3, Resource.Id.textLabel4 };
             foreach (int labelId in labelIds)
@@ -105,13 +105,13 @@ namespace Activities
         /// Reads only the first row of the result, so an empty result throws before itemfound is
         /// set; each stored column is decrypted before it is shown.
         /// </summary>
-        private void searchRecords(String sTitle)
+        private void searchRecords(String id)
         {
-            DataTable dataTable = dbh.searchRecords(sTitle);
-            titleEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
-            loginEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5017)].ToString());
-            passwordEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5044)].ToString());
-            otherEdit.Text = g.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
+            DataTable dataTable = dbh.searchRecords(id);
+            titleEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3265)].ToString());
+            loginEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5017)].ToString());
+            passwordEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(5044)].ToString());
+            otherEdit.Text = utilities.DecryptString(dataTable.Rows[0][StringDecoder.DecodeString(3369)].ToString());
             itemfound = true;
         }
     }
