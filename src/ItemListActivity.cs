@@ -25,9 +25,9 @@ namespace Activities
 
 
             SetContentView(Resource.Layout.Main20);
-            TextView txtHeaderss = FindViewById<TextView>(Resource.Id.ViewCardTitle);
-            txtHeaderss.Text = StringDecoder.DecodeString(7199);
-            txtHeaderss.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            TextView txtHeader = FindViewById<TextView>(Resource.Id.ViewCardTitle);
+            txtHeader.Text = StringDecoder.DecodeString(7199);
+            txtHeader.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
 
             lv1 = FindViewById<ListView>(Resource.Id.listView1);
             btn_new = FindViewById<Button>(Resource.Id.btnNew);
@@ -49,9 +49,9 @@ namespace Activities
      
         void lv1_itemclick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            ListItem2 MyCustomerPass = MyListData[e.Position];
+            ListItem2 selectedItem = MyListData[e.Position];
             // selectedId must be set before StartActivity so the next screen reads this record.
-            selectedId = MyCustomerPass.Mid.ToString();
+            selectedId = selectedItem.Mid.ToString();
 
             Intent intent = new Intent(this, typeof(RecordDetailActivity));
             StartActivity(intent);
@@ -79,19 +79,19 @@ namespace Activities
             switch (item.ItemId)
             {
                 case 1:
-                    ListItem2 MyCustomURL = MyListData[menuInfo.Position];
+                    ListItem2 viewItem = MyListData[menuInfo.Position];
                   
-                    ViewList(MyCustomURL.Mid, menuInfo.Position);
+                    ViewList(viewItem.Mid, menuInfo.Position);
                     return true;
                 case 2:
-                    ListItem2 MyCustomURL2 = MyListData[menuInfo.Position];
+                    ListItem2 editItem = MyListData[menuInfo.Position];
                     
-                    EditList(MyCustomURL2.Mid, menuInfo.Position);
+                    EditList(editItem.Mid, menuInfo.Position);
                     return true;
                 case 3:
-                    ListItem2 MyCustomURL3 = MyListData[menuInfo.Position];
+                    ListItem2 deleteItem = MyListData[menuInfo.Position];
               
-                    DeleteRecord(MyCustomURL3.Mid, menuInfo.Position);
+                    DeleteRecord(deleteItem.Mid, menuInfo.Position);
                     return true;
                 default:
                     return base.OnContextItemSelected(item);

@@ -31,17 +31,17 @@ namespace Activities
 
             // Sets the shared CommonUtilities.DefaultTypeface that every later screen reads, so it
             // has to run before any SetTypeface call here or elsewhere.
-            SetTextViewsFontStyle();
+            LoadFontSetting();
 
 
-            var btn1 = FindViewById<Button>(Resource.Id.btnLogin);
-            var btn2 = FindViewById<Button>(Resource.Id.btnLogin2);
+            var btnLogin = FindViewById<Button>(Resource.Id.btnLogin);
+            var btnLogin2 = FindViewById<Button>(Resource.Id.btnLogin2);
             this.passwordEdit = (EditText)this.FindViewById(Resource.Id.txtLoginPassword);
             TextView Title = (TextView)FindViewById(Resource.Id.txtHeader);
             errorLabel = (TextView)this.FindViewById(Resource.Id.lblError);
             Title.Text = StringDecoder.DecodeString(8202);
           
-            btn1.Click += delegate(object sender, EventArgs e)
+            btnLogin.Click += delegate(object sender, EventArgs e)
             {
                 if (dbh.LoginCheck(passwordEdit.Text))
                 {
@@ -60,8 +60,8 @@ namespace Activities
                 }
             };
 
-            btn1.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
-            btn2.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            btnLogin.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            btnLogin2.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
             passwordEdit.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
             Title.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
             errorLabel.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
@@ -70,8 +70,8 @@ namespace Activities
 
            // Masks the typed characters of the master password.
            passwordEdit.TransformationMethod = new PasswordTransformationMethod();
-            btn1.SetTextColor(Color.White);
-            btn2.SetTextColor(Color.White);
+            btnLogin.SetTextColor(Color.White);
+            btnLogin2.SetTextColor(Color.White);
 
             // On first run the label shows a notice in place of an error, so it is set last and
             // overrides any earlier text.
@@ -84,7 +84,7 @@ namespace Activities
         /// Maps the stored font id to an asset typeface; ids 1 and any unknown value load the same
         /// asset.
         /// </summary>
-        private void SetTextViewsFontStyle()
+        private void LoadFontSetting()
         {
             // Any failure is swallowed, so DefaultTypeface keeps whatever value it had before this
             // call.

@@ -59,8 +59,8 @@ namespace Activities {
 		// item click event method for list view
 		void OnListItemClick (object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
 		{                  
-			ListItem2 familyinfo = items[e.Position];
-			string strFid = familyinfo.Mid.ToString();
+			ListItem2 selectedItem = items[e.Position];
+			string strFid = selectedItem.Mid.ToString();
 
 			Android.Content.Intent intent;
 

@@ -183,9 +183,9 @@ namespace Activities
 		{
 			Android.Widget.TextView txtMessage;
 			Android.Widget.TextView txtGrp;
-			PasswordListActivity.EditEntryDialogHandler handler = new PasswordListActivity.EditEntryDialogHandler ();
+			PasswordListActivity.BackupDialogHandler handler = new PasswordListActivity.BackupDialogHandler ();
 			handler.activity = this;
-			handler.editor = new FileBackupHelper ();
+			handler.backupHelper = new FileBackupHelper ();
 			handler.dialog = new global::Android.App.Dialog (this);
 			handler.dialog.SetContentView (Resource.Layout.Dialog1);
 			handler.dialog.SetTitle ("پسورد جدید");
@@ -203,7 +203,7 @@ namespace Activities
 			Android.Widget.Button btnSave = (Android.Widget.Button)handler.dialog.FindViewById (Resource.Id.BtnSaveGroupName);
 			handler.input.SetTypeface (CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
 			btnSave.SetTypeface (CommonUtilities.DefaultTypeface, TypefaceStyle.Normal);
-			btnSave.Click += new global::System.EventHandler (handler.OnUpdateClicked);
+			btnSave.Click += new global::System.EventHandler (handler.OnBackupClicked);
 		}
 		void OpenFileList ()
 		{
@@ -290,18 +290,18 @@ namespace Activities
 				this.dialog.Dismiss ();
 			}
 		}
-		private sealed class EditEntryDialogHandler
+		private sealed class BackupDialogHandler
 		{
-			public FileBackupHelper editor;
+			public FileBackupHelper backupHelper;
 			public Dialog dialog;
 			public EditText input;
 			public PasswordListActivity activity;
-			public void OnUpdateClicked (object sender, EventArgs e)
+			public void OnBackupClicked (object sender, EventArgs e)
 			{
 				// The dialog is dismissed first, so the backup call runs with the dialog already
 				// closed.
 				this.dialog.Dismiss ();
-				this.editor.BackupDatabase (this.activity, this.input.Text);
+				this.backupHelper.BackupDatabase (this.activity, this.input.Text);
 			}
 		}
 	}

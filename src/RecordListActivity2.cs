@@ -68,9 +68,9 @@ namespace Activities {
 		// item click event method for list view
 		void OnListItemClick (object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
 		{                  
-			ListItem2 familyinfo = items[e.Position];
+			ListItem2 selectedItem = items[e.Position];
 
-			lastSelectedId = familyinfo.Mid.ToString ();
+			lastSelectedId = selectedItem.Mid.ToString ();
 			Intent intent1 = new Intent (this, typeof(SummaryActivity));
 			StartActivity (intent1);
 		}
@@ -99,18 +99,18 @@ namespace Activities {
 			switch (item.ItemId) {
 			case 1:
 				// call the method for edit
-				ListItem2 familyinfo = items[menuInfo.Position];
-				EditRecord (familyinfo.Mid, menuInfo.Position);
+				ListItem2 selectedItem = items[menuInfo.Position];
+				EditRecord (selectedItem.Mid, menuInfo.Position);
 				return true;
 			case 2:
 				// call the method for copy
-				familyinfo = items[menuInfo.Position];
-				CopyRecord (familyinfo.Mid, menuInfo.Position);
+				selectedItem = items[menuInfo.Position];
+				CopyRecord (selectedItem.Mid, menuInfo.Position);
 				return true;
 			case 3:
 				// call the method for delete
-				familyinfo = items[menuInfo.Position];
-				DeleteRecord (familyinfo.Mid, menuInfo.Position);
+				selectedItem = items[menuInfo.Position];
+				DeleteRecord (selectedItem.Mid, menuInfo.Position);
 				return true;
 			default:
 				return base.OnContextItemSelected (item);

@@ -22,9 +22,9 @@ namespace Activities
             // content is set.
             RequestWindowFeature(WindowFeatures.NoTitle);
             SetContentView(Resource.Layout.Main22);
-            TextView txtHeaderss = FindViewById<TextView>(Resource.Id.ViewCardTitle);
-            txtHeaderss.Text = StringDecoder.DecodeString(7178);
-            txtHeaderss.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
+            TextView txtHeader = FindViewById<TextView>(Resource.Id.ViewCardTitle);
+            txtHeader.Text = StringDecoder.DecodeString(7178);
+            txtHeader.SetTypeface(CommonUtilities.DefaultTypeface, TypefaceStyle.Bold);
 
             txtTitle = FindViewById<TextView>(Resource.Id.txtTitle);
             txtExpiryDate = FindViewById<TextView>(Resource.Id.txtExpiryDate);
