@@ -43,19 +43,17 @@ namespace Activities
 			// Position indexes menuItems, which LoadMenuItems rebuilds in OnCreate and OnResume,
 			// so the list and the adapter stay in step.
 			ListItem2 item = this.menuItems[e.Position];
-			string mid;
+			string mid = item.Mid.ToString ();
 			// Mid is compared as text, so "1" to "4" select the four actions; any other Mid does
 			// nothing.
-			if ((mid = item.Mid.ToString ()) != null) {
-				if (mid == "1") {
-					this.ShowAddEntryDialog ();
-				} else if (mid == "2") {
-					this.ShowFontDialog ();
-				} else if (mid == "3") {
-					this.ShowBackupDialog ();
-				} else if (mid == "4") {
-					this.OpenFileList ();
-				}
+			if (mid == "1") {
+				this.ShowAddEntryDialog ();
+			} else if (mid == "2") {
+				this.ShowFontDialog ();
+			} else if (mid == "3") {
+				this.ShowBackupDialog ();
+			} else if (mid == "4") {
+				this.OpenFileList ();
 			}
 		}
 		void ShowAddEntryDialog ()

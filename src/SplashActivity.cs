@@ -31,7 +31,7 @@ namespace Activities
 			base.OnAttachedToWindow ();
 			// The wait runs on a worker thread so the UI thread stays free while the splash is
 			// shown.
-			new global::System.Threading.Thread (new global::System.Threading.ThreadStart (this.WaitForSplash)).Start ();
+			new global::System.Threading.Thread (this.WaitForSplash).Start ();
 		}
 		void StartLogin ()
 		{
